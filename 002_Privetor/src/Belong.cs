@@ -827,7 +827,7 @@ namespace Privetor
 			Glob=xmlDoc.SelectSingleNode("Glob");//打开根节点 
 			// Folder is the last part of the parent path, e.g. C:\a\b.doc gives "a". A file in a
 			// drive root gives "C:".
-			string path=fs.FullName.Substring(0,fs.FullName.LastIndexOf("\\"));
+			string path=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			string Fls="";
 			// CTD is the last write time as yyyyMMddHHmmss, with parts under 10 padded to two
 			// digits, then the byte length, then the upper-case extension, e.g. month 3 becomes
@@ -840,10 +840,10 @@ namespace Privetor
 			if(fs.LastWriteTime.Second<10) nkVal+="0"+fs.LastWriteTime.Second.ToString();else nkVal+=fs.LastWriteTime.Second.ToString();
 			nkVal+=fs.Length.ToString()+fs.Extension.ToUpper();
 			
-			if(path.IndexOf("\\")==-1)
+			if(path.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
 				Fls=path;
 			else
-				Fls=path.Substring(path.LastIndexOf("\\")+1);
+				Fls=path.Substring(path.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 			XmlElement root=xmlDoc.CreateElement("File");//创建节点元素
 			// With no '.' in the name, LastIndexOf gives -1 and Kind becomes the whole name.
 			root.SetAttribute("Kind",fs.Name.Substring(fs.Name.LastIndexOf(".")+1));

@@ -841,7 +841,7 @@ namespace Privetor
 		{	
 			// Needs a root element named Glob. Otherwise root is null and AppendChild throws.
 			XmlNode root = xmlDoc.SelectSingleNode("Glob"); // 得到根节点
-			string sdf=fs.FullName.Substring(0,fs.FullName.LastIndexOf("\\"));
+			string sdf=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			string path="";
 			// CTD key: the last-write time as yyyyMMddHHmmss with each part zero-padded, then the
 			// byte length, then the upper-cased extension. A file written at 09:05:07 with 2048
@@ -891,10 +891,10 @@ namespace Privetor
 
 			// Folder is the name of the parent directory. For a file in a drive root it is the
 			// drive itself, such as "C:".
-			if(sdf.IndexOf("\\")==-1)
+			if(sdf.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
 				path=sdf;
 			else
-				path=sdf.Substring(sdf.LastIndexOf("\\")+1);
+				path=sdf.Substring(sdf.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 			XmlElement Xdata=xmlDoc.CreateElement("File");
 			Xdata.SetAttribute("Kind",fs.Name.Substring(fs.Name.LastIndexOf(".")+1));
 			Xdata.SetAttribute("Name",text_Title.Text);

@@ -166,9 +166,9 @@ namespace Privetor
 			P_Label_Folder[sp].LinkClicked+=new LinkLabelLinkClickedEventHandler(P_LinkLabel_Title_LinkClicked);
 			P_Label_Folder[sp].ContextMenu=Menu_File;
 			P_Label_Folder[sp].LinkArea = new System.Windows.Forms.LinkArea(0,2); 
-			// The path must contain a backslash. With none, LastIndexOf gives -1 and Substring
+			// The path must contain a directory separator. With none, LastIndexOf gives -1 and Substring
 			// throws.
-			P_Label_Folder[sp].Links[0].LinkData = strResult[8].Substring(0,strResult[8].LastIndexOf("\\")) ;
+			P_Label_Folder[sp].Links[0].LinkData = strResult[8].Substring(0,strResult[8].LastIndexOf(System.IO.Path.DirectorySeparatorChar)) ;
 			listInfoView.Controls.Add(P_Label_Folder[sp]);
 
 			//

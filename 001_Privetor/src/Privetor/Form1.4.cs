@@ -27,18 +27,18 @@ namespace Privetor
 
 			//得到文件所在的目录
 
-			String folderPath=fs.FullName.Substring(0,fs.FullName.LastIndexOf("\\"));
+			String folderPath=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			String FolderNAme="";
 
 			// For a bare root such as "C:" there is no further separator, so the whole path is
 			// used as the folder name.
-			if(folderPath.IndexOf("\\")==-1)
+			if(folderPath.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
 			{
 				FolderNAme=folderPath;
 			}
 			else
 			{
-				FolderNAme=folderPath.Substring(folderPath.LastIndexOf("\\")+1);
+				FolderNAme=folderPath.Substring(folderPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 			}
 			//父目录的名字
 
