@@ -93,6 +93,19 @@ namespace Privetor
 		}
 
 		/// <summary>
+		/// Mono 在 Load 之后才把主菜单交给窗口：Form1_Load 已关闭窗口时先取下菜单，
+		/// 免得已关闭的窗口再设菜单而出错。
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			if(this.IsDisposed)
+			{
+				this.Menu=null;
+			}
+		}
+
+		/// <summary>
 		/// 检索线程与主窗体之间传递的一条消息
 		/// </summary>
 		public class ResultNode
