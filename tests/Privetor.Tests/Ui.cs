@@ -39,6 +39,7 @@ namespace Privetor.Tests
 				Seen.Clear();
 			});
 			t.SetApartmentState(ApartmentState.STA);
+			t.IsBackground=true;
 			t.Start();
 			if(!t.Join(120000))
 			{

@@ -487,7 +487,7 @@ namespace Privetor
 
 		public void SEEFile(string ppath)
 		{
-			ppath=ppath.ToUpper().Trim();
+			ppath=ppath.Trim();
 
 			XmlDocument xmlDoc=new XmlDocument();
 			PPTH=ppath;

@@ -338,12 +338,12 @@ namespace Privetor
 
                 #region 检索
                 //读取文件
-                if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\Norfils.xml") == true)
+                if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\NorFils.xml") == true)
                 {
                     XmlDocument XRG = new XmlDocument();
                     XRG.XmlResolver = null;
-                    XRG.Load(System.Windows.Forms.Application.StartupPath + "\\Norfils.xml");
-                    // Norfils.xml holds the number of the current index volume; -1 is treated as
+                    XRG.Load(System.Windows.Forms.Application.StartupPath + "\\NorFils.xml");
+                    // NorFils.xml holds the number of the current index volume; -1 is treated as
                     // volume 1.
                     NowFile = int.Parse(XRG.ChildNodes.Item(1).InnerText);
                     if (NowFile == -1)
@@ -352,7 +352,7 @@ namespace Privetor
                     }
                     XRG = new XmlDocument();
                     XRG.XmlResolver = null;
-                    // That volume must exist whenever Norfils.xml does, or the outer catch closes
+                    // That volume must exist whenever NorFils.xml does, or the outer catch closes
                     // the form.
                     XRG.Load(System.Windows.Forms.Application.StartupPath + "\\Data\\DataXml" + NowFile.ToString() + ".xml");
                     // NowNodes resumes from the node count of the current volume, so new entries
@@ -918,7 +918,7 @@ namespace Privetor
                         xml= Readfile(xml, file);
                         NowNodes = NowNodes + 1;
                         // Each index volume holds 280 entries. When it fills, the volume is saved,
-                        // Norfils.xml is rewritten to point at the next number, and an empty
+                        // NorFils.xml is rewritten to point at the next number, and an empty
                         // document is started. For example, the 280th entry saves DataXml3.xml and
                         // writes 4.
                         if (NowNodes == 280)

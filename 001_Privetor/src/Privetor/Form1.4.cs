@@ -622,13 +622,13 @@ POT_Y=0;
 				}
 				DiskPath = folderBrowserDialog_Search.SelectedPath;
 				//得到索引文件
-				if(!File.Exists(DiskPath+"\\data\\NorFils.xml"))
+				if(!File.Exists(DiskPath+"\\Data\\NorFils.xml"))
 				{
 					System.Windows.Forms.MessageBox.Show("存档数据不存在！    ","ERROR",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
 					return;
 				}
 				XmlDocument Index = new XmlDocument();
-				Index.Load(DiskPath+"\\data\\NorFils.xml");
+				Index.Load(DiskPath+"\\Data\\NorFils.xml");
 				// The archive index's second top-level node (after the XML declaration) holds the
 				// number of the last data file as its first child's text.
 				NowFile =  int.Parse(Index.ChildNodes.Item(1).ChildNodes[0].Value);
