@@ -336,14 +336,11 @@ namespace Privetor
 
 		private void pre_Link_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if(pre_Link.Tag.ToString()!="-1"&&SC.BeginNode>0)
-			{
-				ListPage(Math.Max(SC.BeginNode-Searching.PageRows,0));
-			}
+			ListPage(int.Parse(pre_Link.Tag.ToString()));
 		}
 
 		/// <summary>
-		/// 用上一次检索的条件，从第 Begin 个结果起列出一页
+		/// 用上一次检索的条件，从第 Begin 个结果起列出一页；Begin 为 -1 时没有这一页
 		/// </summary>
 		private void ListPage(int Begin)
 		{
@@ -353,6 +350,8 @@ namespace Privetor
 			}
 			listInfoView.Controls.Clear();
 			POT_Y=0;
+			// 上一页的起点；第一页由 START 消息标为 "-1"
+			pre_Link.Tag=Math.Max(Begin-Searching.PageRows,0).ToString();
 			SC.BeginNode=Begin;
 			Thread sT=new Thread(new ThreadStart(SC.Print_List));
 			sT.Start();
