@@ -352,7 +352,6 @@ namespace Privetor
 			// 
 			// timer1
 			// 
-			this.timer1.Enabled = true;
 			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
 			// 
 			// text_AUTH
@@ -1080,7 +1079,8 @@ namespace Privetor
 						}
 						Foldernode.SetAttribute("UserName",text_AUTH.Text.Trim());
 						// Aust.xml, the source of the author list in Belong_Load, is only touched
-						// when the author text differs from the name loaded into Tname. It is
+						// when the author text differs from the name loaded into Tname, and the new name is added
+						// only when it is not in the list yet. It is
 						// saved before the data file, so a later failure leaves it changed.
 						if(Tname!=text_AUTH.Text.Trim()) // 用户名改变
 						{
@@ -1090,7 +1090,7 @@ namespace Privetor
 							bool fid=true;
 							for(int kh=0;kh<allFolder.ChildNodes.Count;kh++)
 							{
-								if(Tname==allFolder.ChildNodes[kh].InnerText.Trim())
+								if(text_AUTH.Text.Trim()==allFolder.ChildNodes[kh].InnerText.Trim())
 								{
 									fid=false;
 									break;
@@ -1185,8 +1185,8 @@ namespace Privetor
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 		
-			// Runs on the Timer's default 100 ms interval, so the form closes soon after it is
-			// hidden.
+			// Runs on the Timer's default 100 ms interval from the time the form loads, so the
+			// form closes soon after it is hidden.
 			if(!this.Visible)
 			{
 				this.Close();
@@ -1201,8 +1201,11 @@ namespace Privetor
 		private void Belong_Load(object sender, System.EventArgs e)
 		{
 			// Timett must be set by SEEFile or FindFile before the form loads, because this line
-			// sits outside the try.
-			text_date.Text=Timett;
+			// sits outside the try. Mono's picker parses Text only in its own format, so the date
+			// is parsed here; an empty Timett gives today, as an empty Text does.
+			text_date.Value=Timett==""?DateTime.Now:DateTime.Parse(Timett);
+			// 对话框载入后才开始看它是否已隐藏；之前（如询问是否注册时）它尚未显示
+			timer1.Enabled=true;
 			try
 			{
 				XmlDocument xmlDoc=new XmlDocument();

@@ -1,0 +1,144 @@
+//加入文档：扫描文件夹、添加单个文件、文档属性对话框与文本读取
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace Privetor.Tests
+{
+	public class AddTests
+	{
+		private static string Docs(string name)
+		{
+			string path=Path.Combine(Ui.Dir,"Docs",name);
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			return path;
+		}
+
+		/// <summary>
+		/// 分卷中的条目：路径 → 条目
+		/// </summary>
+		private static Dictionary<string,XmlElement> Entries(string volume="Data/DataXml1.xml")
+		{
+			XmlDocument doc=new XmlDocument();
+			doc.Load(Path.Combine(Ui.Dir,volume));
+			Dictionary<string,XmlElement> entries=new Dictionary<string,XmlElement>();
+			foreach(XmlElement e in doc.DocumentElement.ChildNodes)
+			{
+				entries.Add(e.GetAttribute("Path"),e);
+			}
+			return entries;
+		}
+
+		[Fact]
+		public void ScanningAFolderAddsItsDocumentsWithTheirText()
+		{
+			Lib.Ready(0,"FILE");
+			File.WriteAllText(Docs("a.txt"),"文本内容");
+			DocFile.Write(Docs("sub/b.doc"),"Word text");
+			File.WriteAllText(Docs("tools/c.txt"),"不收");
+			File.WriteAllText(Docs("tools/setup.exe"),"");
+			Ui.Run(() =>
+			{
+				Form1 f=TreeTests.Open();
+				TreeTests.ChooseFolder(f,Path.Combine(Ui.Dir,"Docs"));
+				Ui.Call(f,"menuItem10_Click",null,null);
+			});
+			Dictionary<string,XmlElement> entries=Entries();
+			List<string> paths=new List<string>(entries.Keys);
+			paths.Sort();
+			Assert.Equal(new[]{Docs("a.txt"),Docs("sub/b.doc")},paths);
+			XmlElement txt=entries[Docs("a.txt")];
+			Assert.Equal("文本内容",txt.GetAttribute("Txt"));
+			Assert.Equal("txt",txt.GetAttribute("Kind"));
+			Assert.Equal("Docs",txt.GetAttribute("Folder"));
+			Assert.Equal("张三",txt.GetAttribute("UserName"));
+			Assert.Equal("公司/办公室",txt.GetAttribute("Office"));
+			Assert.Contains("Word text",entries[Docs("sub/b.doc")].GetAttribute("Txt"));
+			Assert.Equal("sub",entries[Docs("sub/b.doc")].GetAttribute("Folder"));
+		}
+
+		[Fact]
+		public void AddingAFileTwiceLeavesOneEntry()
+		{
+			Lib.Ready(0,"FILE");
+			string path=Docs("note.txt");
+			File.WriteAllText(path,"第一版");
+			Lib.Volume("Data/DataXml1.xml",Lib.Entry("note","txt","张三",DateTime.Now,path:path));
+			Lib.Volume("Data/DataXml2.xml",Lib.Entry("other","txt","张三",DateTime.Now));
+			Lib.Write("NorFils.xml",Lib.Glob+"2</Glob>");
+			Ui.Run(() =>
+			{
+				Form1 f=TreeTests.Open();
+				Ui.Call(f,"ADD_FileInfo",new FileInfo(path),"ReADD");
+				Assert.True(Ui.Pump(() => Entries("Data/DataXml2.xml").ContainsKey(path)));
+				File.WriteAllText(path,"第二版，更长");
+				Ui.Call(f,"ADD_FileInfo",new FileInfo(path),"ReADD");
+				Assert.True(Ui.Pump(() => Entries("Data/DataXml2.xml")[path].GetAttribute("Txt")=="第二版，更长"));
+			});
+			Assert.Empty(Entries());
+			Assert.Equal(2,Entries("Data/DataXml2.xml").Count);
+		}
+
+		private static void Main(string path)
+		{
+			typeof(Form1).GetMethod("Main",BindingFlags.NonPublic|BindingFlags.Static).Invoke(null,new object[]{new[]{path}});
+		}
+
+		[Fact]
+		public void BelongRegistersANewFileAndSavesAnEditOfAKnownOne()
+		{
+			Lib.Ready(0,"FILE");
+			string path=Docs("工作总结.txt");
+			File.WriteAllText(path,"总结的正文");
+			List<string> said=new List<string>();
+			Ui.Run(() =>
+			{
+				Ui.Answer(said,DialogResult.OK);
+				Ui.When("Belong",b => Ui.Click(b,"button1"));
+				Main(path);
+			});
+			Assert.Contains("尚未注册",said[0]);
+			XmlElement entry=Entries()[path];
+			Assert.Equal("工作总结",entry.GetAttribute("Name"));
+			Assert.Equal("总结",entry.GetAttribute("Conten"));
+			Assert.Equal("总结的正文",entry.GetAttribute("Txt"));
+			Assert.Equal("张三",entry.GetAttribute("UserName"));
+
+			Ui.Run(() =>
+			{
+				Ui.When("Belong",b =>
+				{
+					Ui.Get<TextBox>(b,"text_Title").Text="年度总结";
+					Ui.Get<ComboBox>(b,"text_AUTH").Text="王五";
+					Ui.Click(b,"button1");
+				});
+				Main(path);
+			});
+			entry=Entries()[path];
+			Assert.Equal("年度总结",entry.GetAttribute("Name"));
+			Assert.Equal("王五",entry.GetAttribute("UserName"));
+			XmlDocument aust=new XmlDocument();
+			aust.Load(Path.Combine(Ui.Dir,"Aust.xml"));
+			Assert.Equal("张三|王五",aust.DocumentElement.ChildNodes[0].InnerText+"|"+aust.DocumentElement.ChildNodes[1].InnerText);
+		}
+
+		[Fact]
+		public void ReadersGiveTheTextOfSmallFiles()
+		{
+			Lib.Reset();
+			File.WriteAllBytes(Docs("gbk.txt"),Encoding.GetEncoding(936).GetBytes("国标文字"));
+			Assert.Equal("国标文字",Readtxt.GetTxt(Docs("gbk.txt")));
+			File.WriteAllText(Docs("a.xml"),"<?xml version='1.0'?><r><t>标题</t><b>正文 &amp; 内容</b></r>");
+			Assert.Equal("标题正文 & 内容",ReadXML.GetTxt(Docs("a.xml")));
+			File.WriteAllText(Docs("a.htm"),"<html><head><style>p{}</style><script>x()</script></head><body><p>网页&lt;文字&gt;</p></body></html>");
+			Assert.Equal("网页<文字>",ReadHTML.GetTxt(Docs("a.htm")));
+			DocFile.Write(Docs("a.doc"),"Hello Word\rSecond");
+			Assert.Equal("Hello Word\r\nSecond",ReadDoc.ReaDing(Docs("a.doc")));
+		}
+	}
+}
