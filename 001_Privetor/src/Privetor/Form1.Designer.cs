@@ -654,7 +654,6 @@ namespace Privetor
 			// 
 			// groupBox2
 			// 
-			this.groupBox2.Controls.Add(this.NUM_LAB);
 			this.groupBox2.Location = new System.Drawing.Point(0, 32);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new System.Drawing.Size(792, 26);
@@ -663,9 +662,9 @@ namespace Privetor
 			// 
 			// NUM_LAB
 			// 
-			this.NUM_LAB.Location = new System.Drawing.Point(208, 9);
+			this.NUM_LAB.Location = new System.Drawing.Point(208, 38);
 			this.NUM_LAB.Name = "NUM_LAB";
-			this.NUM_LAB.Size = new System.Drawing.Size(300, 14);
+			this.NUM_LAB.Size = new System.Drawing.Size(300, 18);
 			this.NUM_LAB.TabIndex = 0;
 			// 
 			// panel3
@@ -1010,6 +1009,7 @@ namespace Privetor
 			this.ClientSize = new System.Drawing.Size(792, 553);
 			this.Controls.Add(this.panel3);
 			this.Controls.Add(this.toolBar2);
+			this.Controls.Add(this.NUM_LAB);
 			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.statusBar1);
