@@ -125,11 +125,6 @@ namespace Privetor.Tests
 			return (T)o.GetType().GetField(name,BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance|BindingFlags.Static).GetValue(o);
 		}
 
-		internal static void Set(object o,string name,object value)
-		{
-			o.GetType().GetField(name,BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance).SetValue(o,value);
-		}
-
 		internal static object Call(object o,string name,params object[] args)
 		{
 			return o.GetType().GetMethod(name,BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance).Invoke(o,args);
