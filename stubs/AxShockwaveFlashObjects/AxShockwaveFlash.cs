@@ -6,9 +6,21 @@ namespace AxShockwaveFlashObjects
 {
 	public class AxShockwaveFlash : System.Windows.Forms.Control
 	{
+		private string movie="";
+
 		/// <summary>
 		/// 要播放的影片（swf 文件的路径或地址）
 		/// </summary>
-		public string Movie { get; set; }
+		public string Movie
+		{
+			get
+			{
+				return movie;
+			}
+			set
+			{
+				movie=value;
+			}
+		}
 	}
 }

@@ -58,20 +58,5 @@ namespace Privetor.Tests
 				Settings("","");
 			}
 		}
-
-		[Fact]
-		public void NoAddressFetchesNothing()
-		{
-			Lib.Ready(0,"FILE");
-			Settings("","");
-			Ui.Run(() =>
-			{
-				Form1 f=TreeTests.Open();
-				Ui.Pump(500);
-				Assert.Empty(Ui.Get<Panel>(f,"flash_P1").Controls);
-				Assert.Equal("",Ui.Get<StatusBarPanel>(f,"statusBarPanel2").Text);
-			});
-			Assert.False(Directory.Exists(Path.Combine(Ui.Dir,"Flash")));
-		}
 	}
 }

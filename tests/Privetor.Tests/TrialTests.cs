@@ -81,6 +81,8 @@ namespace Privetor.Tests
 		public void RegisterPast90DaysRefusesANumberAndTheWindowCloses()
 		{
 			Lib.Ready(100,"FILE");
+			// 一个 FindPath.xml（内容是 &#0;）也不能越过试用期
+			Lib.Write("FindPath.xml","<?xml version=\"1.0\" encoding=\"utf-8\"?><Glob>&#0;</Glob>");
 			List<string> said=new List<string>();
 			Form1 f=null;
 			Ui.Run(() =>

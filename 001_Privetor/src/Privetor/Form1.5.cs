@@ -41,10 +41,10 @@ namespace Privetor
 		private bool Disk=true;
 		private bool ReadDisk=false;
 		/// <summary>
-		/// 注册码由开发商签发，本程序中没有。"\0" 不能出现在任何 XML 文件里，
-		/// 所以 FindPath.xml 永远与之不符。
+		/// 注册码由开发商签发，本程序中没有。Form1_Load 比较的是 FindPath.xml 去掉首尾空白后的文字，
+		/// 而这里的值只是一个空格，所以任何 FindPath.xml 都与之不符。
 		/// </summary>
-		private string KEY="\0";
+		private string KEY=" ";
 		private bool BOOL_Key=false;
 		/// <summary>
 		/// 试用的天数
@@ -395,19 +395,25 @@ namespace Privetor
 				{
 					string Movie=Application.StartupPath+"\\Flash\\flash"+(i+1).ToString()+".swf";
 					Client.DownloadFile(new Uri(Server,"flash"+(i+1).ToString()+".swf"),Movie);
-					Panel Place=Panels[i];
-					this.Invoke(new MethodInvoker(delegate
-					{
-						AxShockwaveFlash Player=new AxShockwaveFlash();
-						Player.Dock=DockStyle.Fill;
-						Player.Movie=Movie;
-						Place.Controls.Add(Player);
-					}));
+					this.Invoke(new AddingFlash(AddFlash),new object[]{Panels[i],Movie});
 				}
 				catch
 				{
 				}
 			}
+		}
+
+		private delegate void AddingFlash(Panel Place,string Movie);
+
+		/// <summary>
+		/// 在界面线程上把播放影片 Movie 的控件放进 Place
+		/// </summary>
+		private void AddFlash(Panel Place,string Movie)
+		{
+			AxShockwaveFlash Player=new AxShockwaveFlash();
+			Player.Dock=DockStyle.Fill;
+			Player.Movie=Movie;
+			Place.Controls.Add(Player);
 		}
 
 		/// <summary>
@@ -425,14 +431,21 @@ namespace Privetor
 				WebClient Client=new WebClient();
 				Client.Encoding=System.Text.Encoding.UTF8;
 				string Note=Client.DownloadString(new Uri(new Uri(Application.StartupPath+"/"),Address)).Trim();
-				this.Invoke(new MethodInvoker(delegate
-				{
-					statusBarPanel2.Text=Note;
-				}));
+				this.Invoke(new ShowingRenew(ShowRenew),new object[]{Note});
 			}
 			catch
 			{
 			}
+		}
+
+		private delegate void ShowingRenew(string Note);
+
+		/// <summary>
+		/// 在界面线程上把更新说明显示在状态栏
+		/// </summary>
+		private void ShowRenew(string Note)
+		{
+			statusBarPanel2.Text=Note;
 		}
 		#endregion
 	}

@@ -72,7 +72,6 @@ namespace Privetor
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
-		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.Label L_2008;
 		private System.Windows.Forms.Label star;
 		private System.Windows.Forms.Label NUM_LAB;
@@ -194,7 +193,6 @@ namespace Privetor
 			this.label3 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
-			this.label6 = new System.Windows.Forms.Label();
 			this.L_2008 = new System.Windows.Forms.Label();
 			this.star = new System.Windows.Forms.Label();
 			this.NUM_LAB = new System.Windows.Forms.Label();
@@ -222,7 +220,6 @@ namespace Privetor
 			this.groupBox3.SuspendLayout();
 			this.groupBox4.SuspendLayout();
 			this.listInfoView.SuspendLayout();
-			this.whitpannel.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// toolBar1
@@ -856,20 +853,11 @@ namespace Privetor
 			// whitpannel
 			// 
 			this.whitpannel.BackColor = System.Drawing.Color.White;
-			this.whitpannel.Controls.Add(this.label6);
 			this.whitpannel.Location = new System.Drawing.Point(203, 0);
 			this.whitpannel.Name = "whitpannel";
 			this.whitpannel.Size = new System.Drawing.Size(578, 464);
 			this.whitpannel.TabIndex = 3;
 			this.whitpannel.Visible = false;
-			// 
-			// label6
-			// 
-			this.label6.Location = new System.Drawing.Point(24, 24);
-			this.label6.Name = "label6";
-			this.label6.Size = new System.Drawing.Size(240, 16);
-			this.label6.TabIndex = 0;
-			this.label6.Text = "正在检索，请稍候……";
 			// 
 			// panel_Blue
 			// 
@@ -1032,7 +1020,6 @@ namespace Privetor
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox4.ResumeLayout(false);
 			this.listInfoView.ResumeLayout(false);
-			this.whitpannel.ResumeLayout(false);
 			this.ResumeLayout(false);
 
 		}
