@@ -312,7 +312,7 @@ namespace Privetor
                         {
                             if (year1 == num2)
                             {
-                                if (month1 < int2_1)
+                                if (month1 < int2_1 && (num2 < year2 || int2_1 < month2 || (int2_1 == month2 && num3 <= day2)))
                                 {
                                     string attribute = xmlElement.GetAttribute("Path");
                                     ++this.Ding;
@@ -322,7 +322,7 @@ namespace Privetor
                                     doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
-                                else if (month1 == int2_1 && day1 <= num3 && num3 <= day2)
+                                else if (month1 == int2_1 && day1 <= num3 && (num2 < year2 || month1 < month2 || num3 <= day2))
                                 {
                                     string attribute = xmlElement.GetAttribute("Path");
                                     ++this.Ding;
@@ -345,7 +345,7 @@ namespace Privetor
                                     doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
-                                else if (month1 == int2_1 && day1 <= num3 && num3 <= day2)
+                                else if (month2 == int2_1 && num3 <= day2)
                                 {
                                     string attribute = xmlElement.GetAttribute("Path");
                                     ++this.Ding;
@@ -403,7 +403,7 @@ namespace Privetor
                         {
                             if (year1 == num3)
                             {
-                                if (month1 < num4)
+                                if (month1 < num4 && (num3 < year2 || num4 < month2 || (num4 == month2 && num5 <= day2)))
                                 {
                                     string attribute = xmlElement.GetAttribute("Path");
                                     ++num1;
@@ -413,7 +413,7 @@ namespace Privetor
                                     doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
-                                else if (month1 == num4 && day1 <= num5 && num5 <= day2)
+                                else if (month1 == num4 && day1 <= num5 && (num3 < year2 || month1 < month2 || num5 <= day2))
                                 {
                                     string attribute = xmlElement.GetAttribute("Path");
                                     ++num1;
@@ -436,7 +436,7 @@ namespace Privetor
                                     doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
-                                else if (month1 == num4 && day1 <= num5 && num5 <= day2)
+                                else if (month2 == num4 && num5 <= day2)
                                 {
                                     string attribute = xmlElement.GetAttribute("Path");
                                     ++num1;
@@ -455,8 +455,8 @@ namespace Privetor
         }
 
         /// <summary>
-        /// Queues one CountEntry per matching index entry; the timer then adds them up into the
-        /// count and size boxes. Counting is done only in export mode.
+        /// Queues one CountEntry per matching index entry, then the end-of-count marker; the timer
+        /// adds them up into the count and size boxes. Counting is done only in export mode.
         /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
@@ -508,12 +508,12 @@ namespace Privetor
                     {
                         if (year1 == num2)
                         {
-                            if (month1 < int2_1)
+                            if (month1 < int2_1 && (num2 < year2 || int2_1 < month2 || (int2_1 == month2 && num3 <= day2)))
                             {
                                 cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
                                 Inport.Count.Add((object) cou);
                             }
-                            else if (month1 == int2_1 && day1 <= num3 && num3 <= day2)
+                            else if (month1 == int2_1 && day1 <= num3 && (num2 < year2 || month1 < month2 || num3 <= day2))
                             {
                                 cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
                                 Inport.Count.Add((object) cou);
@@ -526,7 +526,7 @@ namespace Privetor
                                 cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
                                 Inport.Count.Add((object) cou);
                             }
-                            else if (month1 == int2_1 && day1 <= num3 && num3 <= day2)
+                            else if (month2 == int2_1 && num3 <= day2)
                             {
                                 cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
                                 Inport.Count.Add((object) cou);
@@ -536,6 +536,10 @@ namespace Privetor
                 }
                 ++num4;
             }
+            // The end-of-count marker follows the last entry.
+            cou = new Inport.CountEntry();
+            cou.Size = -1L;
+            Inport.Count.Add((object) cou);
         }
 
         /// <summary>

@@ -29,23 +29,13 @@ namespace Privetor.Tests
 			Assert.Equal(new[]{"文档备份至光盘 G:","导出文档","导入文档"},captions);
 		}
 
-		[Fact]
-		public void CountAndExportTakeTheDocumentsOfTheRange()
+		/// <summary>
+		/// 导出对话框：统计、再导出 from 到 to 之间的文档到 Out\folder，返回导出的各文件内容
+		/// </summary>
+		private static List<string> Export(DateTime from,DateTime to,string folder,int count)
 		{
-			Lib.Ready(0,"FILE");
-			Directory.CreateDirectory(Path.Combine(Ui.Dir,"Docs"));
-			Directory.CreateDirectory(Path.Combine(Ui.Dir,"Out"));
-			string[] files={"a.doc","b.txt","c.doc","d.txt"};
-			foreach(string name in files)
-			{
-				File.WriteAllText(Path.Combine(Ui.Dir,"Docs",name),"内容 "+name);
-			}
-			Func<string,string> docs=n => Path.Combine(Ui.Dir,"Docs",n);
-			Lib.Volume("Data/DataXml1.xml",
-				Lib.Entry("a","doc","张三",new DateTime(2024,3,5),path:docs("a.doc")),
-				Lib.Entry("b","txt","张三",new DateTime(2025,2,10),path:docs("b.txt")),
-				Lib.Entry("c","doc","张三",new DateTime(2025,7,20),path:docs("c.doc")));
-			Lib.Volume("Data/DataXml2.xml",Lib.Entry("dd","txt","张三",new DateTime(2023,12,31),path:docs("d.txt")));
+			string target=Path.Combine(Ui.Dir,"Out",folder);
+			Directory.CreateDirectory(target);
 			List<string> said=new List<string>();
 			Inport d=null;
 			Ui.Run(() =>
@@ -54,23 +44,45 @@ namespace Privetor.Tests
 				d=new Inport();
 				d.ACT(1);
 				d.Show();
-				Ui.Get<DateTimePicker>(d,"dateTimePicker1").Value=new DateTime(2024,1,1);
-				Ui.Get<DateTimePicker>(d,"dateTimePicker2").Value=new DateTime(2025,3,1);
+				Ui.Get<DateTimePicker>(d,"dateTimePicker1").Value=from;
+				Ui.Get<DateTimePicker>(d,"dateTimePicker2").Value=to;
 				Ui.Call(d,"button3_Click",null,null);
-				Assert.True(Ui.Pump(() => Ui.Get<TextBox>(d,"textBox1").Text=="2"));
-				Ui.Pump(200);
-				Assert.Equal("2",Ui.Get<TextBox>(d,"textBox1").Text);
-				Assert.Equal((10+10).ToString(),Ui.Get<TextBox>(d,"textBox2").Text);
-				Ui.Get<TextBox>(d,"textBox3").Text=Path.Combine(Ui.Dir,"Out");
-				Ui.Call(d,"button2_Click",null,null);
 				Assert.True(Ui.Pump(() => said.Count>0));
+				Assert.Equal(count.ToString(),Ui.Get<TextBox>(d,"textBox1").Text);
+				Assert.Equal((count*80).ToString(),Ui.Get<TextBox>(d,"textBox2").Text);
+				Ui.Get<TextBox>(d,"textBox3").Text=target;
+				Ui.Call(d,"button2_Click",null,null);
+				Assert.True(Ui.Pump(() => said.Count>1));
 			});
-			Assert.Equal(new[]{"文件导出成功"},said);
+			Assert.Equal(new[]{"统计完成","文件导出成功"},said);
 			Assert.True(d.IsDisposed);
-			List<string> copied=new List<string>(Directory.GetFiles(Path.Combine(Ui.Dir,"Out")));
+			List<string> copied=new List<string>();
+			foreach(string file in Directory.GetFiles(target))
+			{
+				copied.Add(File.ReadAllText(file));
+			}
 			copied.Sort();
-			Assert.Equal(new[]{Path.Combine(Ui.Dir,"Out","2024352.doc"),Path.Combine(Ui.Dir,"Out","20252103.txt")},copied);
-			Assert.Equal("内容 a.doc",File.ReadAllText(Path.Combine(Ui.Dir,"Out","2024352.doc")));
+			return copied;
+		}
+
+		[Fact]
+		public void CountAndExportTakeTheDocumentsOfTheRange()
+		{
+			Lib.Ready(0,"FILE");
+			Directory.CreateDirectory(Path.Combine(Ui.Dir,"Docs"));
+			List<string> entries=new List<string>();
+			foreach(DateTime day in new[]{new DateTime(2024,3,5),new DateTime(2024,9,20),new DateTime(2025,2,10),new DateTime(2025,7,12),new DateTime(2025,7,20),new DateTime(2025,9,12)})
+			{
+				string name=day.ToString("yyyyMMdd");
+				File.WriteAllText(Path.Combine(Ui.Dir,"Docs",name+".txt"),name);
+				entries.Add(Lib.Entry(name,"txt","张三",day,path:Path.Combine(Ui.Dir,"Docs",name+".txt")));
+			}
+			Lib.Volume("Data/DataXml1.xml",entries.ToArray());
+			Lib.Volume("Data/DataXml2.xml",Lib.Entry("20231231","txt","张三",new DateTime(2023,12,31)));
+			// 同一年：结束月之后的文档不在其中
+			Assert.Equal(new[]{"20250210"},Export(new DateTime(2025,2,1),new DateTime(2025,5,31),"one",1));
+			// 跨年：开始月在开始日之后、结束月在结束日之前的文档在其中，结束日之后的不在
+			Assert.Equal(new[]{"20240920","20250210","20250712"},Export(new DateTime(2024,9,10),new DateTime(2025,7,15),"two",3));
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace Privetor.Tests
 		/// <summary>
 		/// 用鼠标点击节点，等列表显示出来
 		/// </summary>
-		private static void ClickNode(Form1 f,TreeNode node)
+		internal static void ClickNode(Form1 f,TreeNode node)
 		{
 			Point p=new Point(node.Bounds.X+5,node.Bounds.Y+node.Bounds.Height/2);
 			MouseEventArgs e=new MouseEventArgs(MouseButtons.Left,1,p.X,p.Y,0);
@@ -30,7 +30,7 @@ namespace Privetor.Tests
 		/// <summary>
 		/// 列表中各行的标题与其链接
 		/// </summary>
-		private static List<string> Titles(Form1 f)
+		internal static List<string> Titles(Form1 f)
 		{
 			List<string> titles=new List<string>();
 			foreach(Control c in Ui.Get<Panel>(f,"listInfoView").Controls)

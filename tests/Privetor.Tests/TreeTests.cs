@@ -128,11 +128,11 @@ namespace Privetor.Tests
 		}
 
 		[Fact]
-		public void ArchiveDiscShowsItsOwnEntries()
+		public void ArchiveDiscShowsItsOwnEntriesUntilTheReturn()
 		{
 			Lib.Ready(0,"FILE");
 			Lib.Volume("Data/DataXml1.xml",Lib.Entry("local","doc","张三",DateTime.Now));
-			Lib.Write("Disc/Data/NorFils.xml",Lib.Glob+"1</Glob>");
+			Lib.Write("Disc/Data/NorFils.xml",Lib.Glob+"2</Glob>");
 			Lib.Volume("Disc/Data/DataXml1.xml",Lib.Entry("x","pdf","王五",DateTime.Now),Lib.Entry("y","pdf","王五",DateTime.Now));
 			Ui.Run(() =>
 			{
@@ -142,6 +142,14 @@ namespace Privetor.Tests
 				ChooseFolder(f,Path.Combine(Ui.Dir,"Disc"));
 				Ui.Call(f,"menuItem2_Click",null,null);
 				Assert.Equal(new[]{"pdf (2)=P/FILpdf"},Texts(tree.Nodes));
+				Assert.True(Ui.Get<MenuItem>(f,"menuItem68").Enabled);
+				// 返回本地文档库：树、列表的链接与分卷号都是本地的
+				Ui.Call(f,"menuItem6_Click",null,null);
+				Assert.Equal(new[]{"doc (1)=P/FILdoc"},Texts(tree.Nodes));
+				ListTests.ClickNode(f,tree.Nodes[0]);
+				Assert.Equal(new[]{"local=/docs/local.doc"},ListTests.Titles(f));
+				Assert.Equal(1,Ui.Get<int>(f,"NowFile"));
+				Assert.False(Ui.Get<MenuItem>(f,"menuItem68").Enabled);
 			});
 		}
 

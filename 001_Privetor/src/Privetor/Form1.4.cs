@@ -650,6 +650,17 @@ POT_Y=0;
 		{
 			ReadDataPath=System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml";
 			ExchangePath=System.Windows.Forms.Application.StartupPath;
+			ReadDisk=false;
+			//本地的当前分卷号，读法同 Form1_Load
+			XmlDocument XRG = new XmlDocument();
+			XRG.Load(System.Windows.Forms.Application.StartupPath + "\\NorFils.xml");
+			NowFile = int.Parse(XRG.ChildNodes.Item(1).InnerText);
+			if (NowFile == -1)
+			{
+				NowFile = 1;
+			}
+			this.menuItem68.Enabled=false;
+			DO();
 		}
 
 		private void menuItem31_Click(object sender, System.EventArgs e)
@@ -773,6 +784,7 @@ POT_Y=0;
 			Inport INp = new Inport();
 			INp.ACT(2);
 			INp.ShowDialog();
+			INp.Dispose();
 		}
 
 		private void menuItem64_Click(object sender, System.EventArgs e)
@@ -780,6 +792,7 @@ POT_Y=0;
 			Inport INp = new Inport();
 			INp.ACT(0);
 			INp.ShowDialog();
+			INp.Dispose();
 		}
 
 		private void menuItem11_Click(object sender, System.EventArgs e)
@@ -787,6 +800,7 @@ POT_Y=0;
 			Inport INp = new Inport();
 			INp.ACT(1);
 			INp.ShowDialog();
+			INp.Dispose();
 
 		}
 		//个性化设置
