@@ -34,6 +34,21 @@ namespace Privetor.Tests
 			return entries;
 		}
 
+		/// <summary>
+		/// DataXml2.xml 中该路径条目的正文；分卷正在写入或条目尚未加入时为 null
+		/// </summary>
+		private static string Added(string path)
+		{
+			try
+			{
+				return Entries("Data/DataXml2.xml")[path].GetAttribute("Txt");
+			}
+			catch(Exception e) when(e is XmlException||e is KeyNotFoundException)
+			{
+				return null;
+			}
+		}
+
 		[Fact]
 		public void ScanningAFolderAddsItsDocumentsWithTheirText()
 		{
@@ -75,10 +90,10 @@ namespace Privetor.Tests
 			{
 				Form1 f=TreeTests.Open();
 				Ui.Call(f,"ADD_FileInfo",new FileInfo(path),"ReADD");
-				Assert.True(Ui.Pump(() => Entries("Data/DataXml2.xml").ContainsKey(path)));
+				Assert.True(Ui.Pump(() => Added(path)=="第一版"));
 				File.WriteAllText(path,"第二版，更长");
 				Ui.Call(f,"ADD_FileInfo",new FileInfo(path),"ReADD");
-				Assert.True(Ui.Pump(() => Entries("Data/DataXml2.xml")[path].GetAttribute("Txt")=="第二版，更长"));
+				Assert.True(Ui.Pump(() => Added(path)=="第二版，更长"));
 			});
 			Assert.Empty(Entries());
 			Assert.Equal(2,Entries("Data/DataXml2.xml").Count);
