@@ -858,7 +858,7 @@ namespace Privetor
 			root.SetAttribute("WeekDay",text_date.Value.DayOfWeek.ToString());
 			root.SetAttribute("Hour",fs.LastWriteTime.Hour.ToString());
 			string ltime=text_date.Value.ToShortDateString();
-			string DementE=text_date.Value.DayOfWeek.ToString().ToUpper();
+			string DementE=text_date.Value.DayOfWeek.ToString().ToUpperInvariant();
 			string yool="";
 			// Week of year: the day of the year is pushed forward to that week's Saturday, then
 			// divided by 7 and rounded up. For example, day 10 on a Wednesday gives 10+3=13, which
@@ -980,7 +980,7 @@ namespace Privetor
 						if(text_date.Value.DayOfWeek.ToString().ToUpper()=="TUESDAY") tt+=" 星期二";
 						if(text_date.Value.DayOfWeek.ToString().ToUpper()=="WEDNESDAY") tt+=" 星期三";
 						if(text_date.Value.DayOfWeek.ToString().ToUpper()=="THURSDAY") tt+=" 星期四";
-						if(text_date.Value.DayOfWeek.ToString().ToUpper()=="FRIDAY") tt+=" 星期五";
+						if(text_date.Value.DayOfWeek.ToString().ToUpperInvariant()=="FRIDAY") tt+=" 星期五";
 						Fs.SetAttribute("UserName",text_AUTH.Text.Trim());
 						if(Tname!=text_AUTH.Text.Trim())
 						{

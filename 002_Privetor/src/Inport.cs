@@ -49,6 +49,10 @@ namespace Privetor
         /// Suffix counter for backup target names. Like Ding, it persists across clicks.
         /// </summary>
         private int RuFile;
+        /// <summary>
+        /// Copies that failed in this run.
+        /// </summary>
+        private int Failed;
         private int RuYear;
         private string AimPath;
         private FolderBrowserDialog folderBrowserDialog1;
@@ -303,9 +307,10 @@ namespace Privetor
                             ++this.RuFile;
                             doin.Sequence = this.Ding;
                             doin.SourcePath = attribute;
-                            // Parts are joined without separators, e.g. AimPath F:\ppo, RuYear 0,
-                            // date 2006/11/5, RuFile 7, Kind doc gives F:\ppo\020061157.doc.
-                            doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
+                            // Parts are joined without separators, the month and day with two digits
+                            // each, e.g. AimPath F:\ppo, RuYear 0, date 2006/11/5, RuFile 7, Kind doc
+                            // gives F:\ppo\0200611057.doc.
+                            doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                             Inport.Doing.Add((object) doin);
                         }
                         else if (year1 == num2 || num2 == year2)
@@ -319,7 +324,7 @@ namespace Privetor
                                     ++this.RuFile;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                                 else if (month1 == int2_1 && day1 <= num3 && (num2 < year2 || month1 < month2 || num3 <= day2))
@@ -329,7 +334,7 @@ namespace Privetor
                                     ++this.RuFile;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                             }
@@ -342,7 +347,7 @@ namespace Privetor
                                     ++this.RuFile;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                                 else if (month2 == int2_1 && num3 <= day2)
@@ -352,7 +357,7 @@ namespace Privetor
                                     ++this.RuFile;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + (object) int2_1 + (object) num3 + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                             }
@@ -394,9 +399,10 @@ namespace Privetor
                             doin.Sequence = this.Ding;
                             doin.SourcePath = attribute;
                             // Target name, e.g. folder D:\out, date 2006/11/5, suffix 2, Kind doc
-                            // gives D:\out\2006115 2.doc without the space, that is
-                            // D:\out\200611152.doc.
-                            doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
+                            // gives D:\out\20061105 2.doc without the space, that is
+                            // D:\out\200611052.doc. The date part is always eight digits, so
+                            // the suffix keeps the names of one run apart.
+                            doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                             Inport.Doing.Add((object) doin);
                         }
                         else if (year1 == num3 || num3 == year2)
@@ -410,7 +416,7 @@ namespace Privetor
                                     ++this.Ding;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                                 else if (month1 == num4 && day1 <= num5 && (num3 < year2 || month1 < month2 || num5 <= day2))
@@ -420,7 +426,7 @@ namespace Privetor
                                     ++this.Ding;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                             }
@@ -433,7 +439,7 @@ namespace Privetor
                                     ++this.Ding;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                                 else if (month2 == num4 && num5 <= day2)
@@ -443,7 +449,7 @@ namespace Privetor
                                     ++this.Ding;
                                     doin.Sequence = this.Ding;
                                     doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + (object) num4 + (object) num5 + (object) num1 + "." + xmlElement.GetAttribute("Kind");
+                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
                                     Inport.Doing.Add((object) doin);
                                 }
                             }
@@ -469,13 +475,21 @@ namespace Privetor
             int month2 = this.dateTimePicker2.Value.Month;
             int day1 = this.dateTimePicker1.Value.Day;
             int day2 = this.dateTimePicker2.Value.Day;
+            // A start after the end is reported and nothing is counted.
             if (year1 > year2)
+            {
                 MessageBox.Show("时间设置错误，开始时间在结束时间之后 ！！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             if (year1 == year2 && month1 > month2)
+            {
                 MessageBox.Show("时间设置错误 ！！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             if (year1 == year2 && month1 == month2 && day1 > day2)
             {
                 int num3 = (int) MessageBox.Show("时间设置错误 ！！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             Inport.CountEntry cou = new Inport.CountEntry();
             this.textBox2.Text = this.File_size.ToString();
@@ -559,10 +573,10 @@ namespace Privetor
                 enumerator.MoveNext();
                 Inport.CopyJob doin = (Inport.CopyJob) enumerator.Current;
                 Inport.Doing.RemoveAt(0);
-                // Percent uses the job's Sequence against File_count from the count step, e.g.
-                // Sequence 3 of File_count 12 gives 25. With File_count 0 it stays 0, so the
-                // finish message and close below are never reached.
-                int num = this.File_count > 0 ? doin.Sequence * 100 / this.File_count : 0;
+                // Percent uses the job's Sequence against Ding, the number of the last queued job,
+                // e.g. Sequence 3 of Ding 12 gives 25, so the last job of the run gives 100 whether
+                // or not the documents were counted first.
+                int num = this.Ding > 0 ? doin.Sequence * 100 / this.Ding : 0;
                 this.label6.Text = num.ToString() + "%";
                 // The label shows the raw percent, but the bar is clamped to 0–100 because
                 // ProgressBar.Value throws outside its default Minimum and Maximum.
@@ -571,8 +585,8 @@ namespace Privetor
                 if (num < 0)
                     num = 0;
                 this.progressBar1.Value = num;
-                // Any exception from the delete or copy is caught and ignored, so the queue moves
-                // on to the next job. A missing source file is skipped without an error.
+                // Any exception from the delete or copy is caught and counted in Failed, so the
+                // queue moves on to the next job. A missing source file is skipped without an error.
                 try
                 {
                     if (File.Exists(doin.TargetPath))
@@ -582,12 +596,16 @@ namespace Privetor
                 }
                 catch
                 {
+                    ++this.Failed;
                 }
                 // Compared after clamping, so a percent above 100 also ends the run. The form
-                // closes once the message is dismissed.
+                // closes once the message is dismissed; a run with failed copies ends on the
+                // failure message instead of the mode's success message.
                 if (num == 100)
                 {
-                    switch (this.Act)
+                    if (this.Failed > 0)
+                        MessageBox.Show(this.Failed.ToString() + " 个文件未能复制", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else switch (this.Act)
                     {
                         case 0:
                             int num1 = (int) MessageBox.Show("文件刻录成功", "成功", MessageBoxButtons.OK);
@@ -614,6 +632,7 @@ namespace Privetor
             // added to the totals.
             if (cou.Size == -1L)
             {
+                this.label2.Text = "文件数量：";
                 int num = (int) MessageBox.Show("统计完成", "信息");
                 this.Time_Can = true;
             }

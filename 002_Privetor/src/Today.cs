@@ -26,9 +26,10 @@ namespace Privetor
 
             int WeekOfTime;
             // The weekday name is upper-cased and compared as text against "SUNDAY" to "SATURDAY".
-            // The DayOfWeek enum names stay English whatever the UI culture, so these comparisons
+            // The DayOfWeek enum names stay English whatever the UI culture, and the invariant
+            // upper-casing keeps "FRIDAY" whole under a Turkish culture, so these comparisons
             // match on any locale.
-            string IsOfTime = System.DateTime.Now.DayOfWeek.ToString().ToUpper();
+            string IsOfTime = System.DateTime.Now.DayOfWeek.ToString().ToUpperInvariant();
 
             // The checks go from coarsest to finest: year, then month, then day. Each one returns
             // early, so the month checks only see dates in the current year and the day checks

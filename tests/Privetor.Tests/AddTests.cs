@@ -1,9 +1,11 @@
 //加入文档：扫描文件夹、添加单个文件、文档属性对话框与文本读取
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -78,6 +80,29 @@ namespace Privetor.Tests
 		}
 
 		[Fact]
+		public void ScanningPastAFullVolumeStartsTheNextOne()
+		{
+			Lib.Ready(0,"FILE");
+			string[] entries=new string[279];
+			for(int i=0;i<entries.Length;i++)
+			{
+				entries[i]=Lib.Entry("e"+i,"txt","张三",DateTime.Now);
+			}
+			Lib.Volume("Data/DataXml1.xml",entries);
+			File.WriteAllText(Docs("a.txt"),"甲");
+			File.WriteAllText(Docs("b.txt"),"乙");
+			Ui.Run(() =>
+			{
+				Form1 f=TreeTests.Open();
+				TreeTests.ChooseFolder(f,Path.Combine(Ui.Dir,"Docs"));
+				Ui.Call(f,"menuItem10_Click",null,null);
+			});
+			Assert.Equal(280,Entries().Count);
+			Assert.Single(Entries("Data/DataXml2.xml"));
+			Assert.Contains(">2</Glob>",File.ReadAllText(Path.Combine(Ui.Dir,"NorFils.xml")));
+		}
+
+		[Fact]
 		public void AddingAFileTwiceLeavesOneEntry()
 		{
 			Lib.Ready(0,"FILE");
@@ -128,6 +153,9 @@ namespace Privetor.Tests
 			{
 				Ui.When("Belong",b =>
 				{
+					// 土耳其语的区域设置下，星期五照样写入
+					Thread.CurrentThread.CurrentCulture=new CultureInfo("tr-TR");
+					Ui.Get<DateTimePicker>(b,"text_date").Value=new DateTime(2025,7,11);
 					Ui.Get<TextBox>(b,"text_Title").Text="年度总结";
 					Ui.Get<ComboBox>(b,"text_AUTH").Text="王五";
 					Ui.Click(b,"button1");
@@ -137,6 +165,7 @@ namespace Privetor.Tests
 			entry=Entries()[path];
 			Assert.Equal("年度总结",entry.GetAttribute("Name"));
 			Assert.Equal("王五",entry.GetAttribute("UserName"));
+			Assert.Equal("2025-7-11 星期五",entry.GetAttribute("Time"));
 			XmlDocument aust=new XmlDocument();
 			aust.Load(Path.Combine(Ui.Dir,"Aust.xml"));
 			Assert.Equal("张三|王五",aust.DocumentElement.ChildNodes[0].InnerText+"|"+aust.DocumentElement.ChildNodes[1].InnerText);

@@ -907,7 +907,7 @@ namespace Privetor
 			Xdata.SetAttribute("WeekDay",System.Convert.ToString(text_date.Value.DayOfWeek,null));
 			Xdata.SetAttribute("Hour",fs.LastWriteTime.Hour.ToString());
 			string ToDay=text_date.Value.ToShortDateString();
-			string TempToDay=Convert.ToString(text_date.Value.DayOfWeek).ToUpper();
+			string TempToDay=Convert.ToString(text_date.Value.DayOfWeek).ToUpperInvariant();
 			string WEKOFYEAR="";
 			// Week number for weeks running Sunday to Saturday. The day of the year is moved
 			// forward to the Saturday ending its week, then divided by 7 and rounded up. Day 1 on
@@ -1073,7 +1073,7 @@ namespace Privetor
 						{
 							ToDay=ToDay+" 星期四";
 						}
-						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="FRIDAY")
+						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpperInvariant()=="FRIDAY")
 						{
 							ToDay=ToDay+" 星期五";
 						}

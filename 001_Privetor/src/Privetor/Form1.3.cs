@@ -355,9 +355,9 @@ namespace Privetor
                     // That volume must exist whenever NorFils.xml does, or the outer catch closes
                     // the form.
                     XRG.Load(System.Windows.Forms.Application.StartupPath + "\\Data\\DataXml" + NowFile.ToString() + ".xml");
-                    // NowNodes resumes from the node count of the current volume, so new entries
-                    // are appended toward the 280 limit instead of starting a fresh volume.
-                    this.NowNodes = XRG.ChildNodes.Count;
+                    // NowNodes resumes from the number of entries under the volume's root, so new
+                    // entries are appended toward the 280 limit instead of starting a fresh volume.
+                    this.NowNodes = XRG.ChildNodes.Item(1).ChildNodes.Count;
                     XRG = null;
                 }
                 #endregion
@@ -903,8 +903,8 @@ namespace Privetor
             {
                 return xml;
             }
-            // This reads the whole directory at once; an access-denied folder throws here, and
-            // nothing in this method catches it.
+            // This reads the whole directory at once. A folder that may not be listed was already
+            // rejected by Find_BV, so it is skipped like the others above.
             System.IO.FileSystemInfo[] infoArray = dirinfo.GetFileSystemInfos();
             for (int i = 0; i < infoArray.Length; ++i)
             {

@@ -642,7 +642,7 @@ POT_Y=0;
 			}
 			catch
 			{
-
+				System.Windows.Forms.MessageBox.Show("存档数据无法读取！    ","ERROR",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
 
@@ -696,8 +696,16 @@ POT_Y=0;
 				return false;
 			}
 			// A folder counts as acceptable only when it holds no .EXE file directly. Subfolders
-			// are skipped in this test.
-			FileSystemInfo[] FIles = dirinfo.GetFileSystemInfos();
+			// are skipped in this test. A folder that may not be listed is not acceptable either.
+			FileSystemInfo[] FIles;
+			try
+			{
+				FIles = dirinfo.GetFileSystemInfos();
+			}
+			catch(UnauthorizedAccessException)
+			{
+				return false;
+			}
 			FileSystemInfo File;
 			for(int i=0;i<FIles.Length;i++)
 			{
@@ -731,9 +739,8 @@ POT_Y=0;
 				for(int i=0;i<Gl.ChildNodes.Count;i++)
 				{
 					xEle = (XmlElement)Gl.ChildNodes[i];
-					// The stored Path is compared against the upper-cased full path. A match
-					// therefore needs Path to have been stored in upper case.
-					if(PathFile.ToUpper() ==xEle.GetAttribute("Path"))
+					// The stored Path is compared with the full path, ignoring case.
+					if(PathFile.ToUpper() ==xEle.GetAttribute("Path").ToUpper())
 					{
 						return false;
 					}
@@ -820,7 +827,7 @@ POT_Y=0;
 			{
 				menuItem32.Checked =true;
 				menuItem33.Enabled=true;
-				notifyIcon1.Visible=false;
+				notifyIcon1.Visible=true;
 			}
 		}
 

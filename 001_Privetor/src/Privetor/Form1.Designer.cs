@@ -110,6 +110,7 @@ namespace Privetor
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Form1));
 			this.toolBar1 = new System.Windows.Forms.ToolBar();
 			this.toolBar2 = new System.Windows.Forms.ToolBar();
 			this.toolBarButton2 = new System.Windows.Forms.ToolBarButton();
@@ -975,6 +976,7 @@ namespace Privetor
 			// 
 			// notifyIcon1
 			// 
+			this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
 			this.notifyIcon1.Text = "Privetor 个人文档管理";
 			// 
 			// folderBrowserDialog_Search

@@ -1321,15 +1321,15 @@ namespace Privetor
 			}
 			else if(e.Button.Text.Trim().CompareTo("日期")==0)
 			{
-				// With no date view chosen yet, "> 月历" becomes the date segment. pass_year is set
-				// to -1, which parks the year grouping: it is not active yet, but it is waiting
+				// With no date view chosen yet, "> 月历" becomes the date segment. pass_month is set
+				// to -1, which parks the month grouping: it is not active yet, but it is waiting
 				// one step after the last non-calendar grouping.
 				if(this.strTime.Trim()=="")
 				{
 					this.strTime="> 月历";
 					// menuItem7 is checked so that the menu shows which date view the default
 					// applies to.
-					this.pass_year=-1;
+					this.pass_month=-1;
 					this.menuItem7.Checked=true;
 				}
 				if(this.btn_time.Pushed)

@@ -259,7 +259,7 @@ namespace Privetor
 							text[1]="P/112"+a.ToString();
 						}
 					}
-					if(DateTime.Now.DayOfWeek.ToString().ToUpper()=="FRIDAY")
+					if(DateTime.Now.DayOfWeek.ToString().ToUpperInvariant()=="FRIDAY")
 					{
 						//20080808
 						if(DateTime.Now.Day-Day>12)
