@@ -51,6 +51,19 @@ namespace Privetor.Tests
 			}
 		}
 
+		/// <summary>
+		/// 在主窗口中扫描 Docs 文件夹
+		/// </summary>
+		private static void ScanDocs()
+		{
+			Ui.Run(() =>
+			{
+				Form1 f=TreeTests.Open();
+				TreeTests.ChooseFolder(f,Path.Combine(Ui.Dir,"Docs"));
+				Ui.Call(f,"menuItem10_Click",null,null);
+			});
+		}
+
 		[Fact]
 		public void ScanningAFolderAddsItsDocumentsWithTheirText()
 		{
@@ -59,12 +72,7 @@ namespace Privetor.Tests
 			DocFile.Write(Docs("sub/b.doc"),"Word text");
 			File.WriteAllText(Docs("tools/c.txt"),"不收");
 			File.WriteAllText(Docs("tools/setup.exe"),"");
-			Ui.Run(() =>
-			{
-				Form1 f=TreeTests.Open();
-				TreeTests.ChooseFolder(f,Path.Combine(Ui.Dir,"Docs"));
-				Ui.Call(f,"menuItem10_Click",null,null);
-			});
+			ScanDocs();
 			Dictionary<string,XmlElement> entries=Entries();
 			List<string> paths=new List<string>(entries.Keys);
 			paths.Sort();
@@ -91,12 +99,7 @@ namespace Privetor.Tests
 			Lib.Volume("Data/DataXml1.xml",entries);
 			File.WriteAllText(Docs("a.txt"),"甲");
 			File.WriteAllText(Docs("b.txt"),"乙");
-			Ui.Run(() =>
-			{
-				Form1 f=TreeTests.Open();
-				TreeTests.ChooseFolder(f,Path.Combine(Ui.Dir,"Docs"));
-				Ui.Call(f,"menuItem10_Click",null,null);
-			});
+			ScanDocs();
 			Assert.Equal(280,Entries().Count);
 			Assert.Single(Entries("Data/DataXml2.xml"));
 			Assert.Contains(">2</Glob>",File.ReadAllText(Path.Combine(Ui.Dir,"NorFils.xml")));

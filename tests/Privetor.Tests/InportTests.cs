@@ -81,38 +81,12 @@ namespace Privetor.Tests
 			return copied;
 		}
 
-		[Fact]
-		public void CountAndExportTakeTheDocumentsOfTheRange()
+		/// <summary>
+		/// 每天一个文档，名称与内容都是其日期，依次写入 Docs 与 DataXml1.xml；返回排好序的各文档名
+		/// </summary>
+		private static List<string> Documents(IEnumerable<DateTime> days)
 		{
-			Lib.Ready(0,"FILE");
 			Directory.CreateDirectory(Path.Combine(Ui.Dir,"Docs"));
-			List<string> entries=new List<string>();
-			foreach(DateTime day in new[]{new DateTime(2024,3,5),new DateTime(2024,9,20),new DateTime(2025,2,10),new DateTime(2025,7,12),new DateTime(2025,7,20),new DateTime(2025,9,12)})
-			{
-				string name=day.ToString("yyyyMMdd");
-				File.WriteAllText(Path.Combine(Ui.Dir,"Docs",name+".txt"),name);
-				entries.Add(Lib.Entry(name,"txt","张三",day,path:Path.Combine(Ui.Dir,"Docs",name+".txt")));
-			}
-			Lib.Volume("Data/DataXml1.xml",entries.ToArray());
-			Lib.Volume("Data/DataXml2.xml",Lib.Entry("20231231","txt","张三",new DateTime(2023,12,31)));
-			// 同一年：结束月之后的文档不在其中
-			Assert.Equal(new[]{"20250210"},Export(new DateTime(2025,2,1),new DateTime(2025,5,31),Out("one"),1));
-			// 跨年：开始月在开始日之后、结束月在结束日之前的文档在其中，结束日之后的不在
-			Assert.Equal(new[]{"20240920","20250210","20250712"},Export(new DateTime(2024,9,10),new DateTime(2025,7,15),Out("two"),3));
-		}
-
-		[Fact]
-		public void ExportWithoutACountCopiesEveryDocumentOrSaysWhatFailed()
-		{
-			Lib.Ready(0,"FILE");
-			Directory.CreateDirectory(Path.Combine(Ui.Dir,"Docs"));
-			// 第 1 个（第 2 号）与第 11 个（第 12 号）的日期与编号连起来都是 2024111 2
-			List<DateTime> days=new List<DateTime>{new DateTime(2024,11,1)};
-			for(int i=1;i<10;i++)
-			{
-				days.Add(new DateTime(2024,3,i));
-			}
-			days.Add(new DateTime(2024,1,1));
 			List<string> entries=new List<string>();
 			List<string> names=new List<string>();
 			foreach(DateTime day in days)
@@ -124,7 +98,33 @@ namespace Privetor.Tests
 			}
 			Lib.Volume("Data/DataXml1.xml",entries.ToArray());
 			names.Sort();
-			Assert.Equal(names,Export(new DateTime(2024,1,1),new DateTime(2024,12,31),Out("all"),-1));
+			return names;
+		}
+
+		[Fact]
+		public void CountAndExportTakeTheDocumentsOfTheRange()
+		{
+			Lib.Ready(0,"FILE");
+			Documents(new[]{new DateTime(2024,3,5),new DateTime(2024,9,20),new DateTime(2025,2,10),new DateTime(2025,7,12),new DateTime(2025,7,20),new DateTime(2025,9,12)});
+			Lib.Volume("Data/DataXml2.xml",Lib.Entry("20231231","txt","张三",new DateTime(2023,12,31)));
+			// 同一年：结束月之后的文档不在其中
+			Assert.Equal(new[]{"20250210"},Export(new DateTime(2025,2,1),new DateTime(2025,5,31),Out("one"),1));
+			// 跨年：开始月在开始日之后、结束月在结束日之前的文档在其中，结束日之后的不在
+			Assert.Equal(new[]{"20240920","20250210","20250712"},Export(new DateTime(2024,9,10),new DateTime(2025,7,15),Out("two"),3));
+		}
+
+		[Fact]
+		public void ExportWithoutACountCopiesEveryDocumentOrSaysWhatFailed()
+		{
+			Lib.Ready(0,"FILE");
+			// 第 1 个（第 2 号）与第 11 个（第 12 号）的日期与编号连起来都是 2024111 2
+			List<DateTime> days=new List<DateTime>{new DateTime(2024,11,1)};
+			for(int i=1;i<10;i++)
+			{
+				days.Add(new DateTime(2024,3,i));
+			}
+			days.Add(new DateTime(2024,1,1));
+			Assert.Equal(Documents(days),Export(new DateTime(2024,1,1),new DateTime(2024,12,31),Out("all"),-1));
 			// 目标文件夹不存在：不报成功
 			Assert.Empty(Export(new DateTime(2024,1,1),new DateTime(2024,12,31),Out("none",false),-1,"11 个文件未能复制"));
 		}
