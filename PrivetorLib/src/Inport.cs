@@ -26,35 +26,35 @@ namespace Privetor
         /// Static, so queued count entries are shared by every instance of this form and stay
         /// queued after it closes.
         /// </summary>
-        private static ArrayList Count = new ArrayList();
+        private static ArrayList CountEntries = new ArrayList();
         /// <summary>
-        /// Static like Count, so copy jobs persist across instances and keep being drained by
+        /// Static like CountEntries, so copy jobs persist across instances and keep being drained by
         /// whichever form's timer is running.
         /// </summary>
-        private static ArrayList Doing = new ArrayList();
+        private static ArrayList CopyJobs = new ArrayList();
         /// <summary>
-        /// Mode set through ACT: 0 backup, 1 export, 2 import. It stays -1 until ACT is called, and
-        /// then neither button queues any work.
+        /// Mode set through SetMode: 0 backup, 1 export, 2 import. It stays -1 until SetMode is
+        /// called, and then neither button queues any work.
         /// </summary>
-        private int Act;
-        private bool Time_Can;
+        private int Mode;
+        private bool Idle;
         private long File_size;
         private int File_count;
         /// <summary>
         /// Running job number across all clicks. It is never reset, so percentages assume one run
         /// per form instance.
         /// </summary>
-        private int Ding;
+        private int LastJob;
         /// <summary>
-        /// Suffix counter for backup target names. Like Ding, it persists across clicks.
+        /// Suffix counter for backup target names. Like LastJob, it persists across clicks.
         /// </summary>
-        private int RuFile;
+        private int BackupSuffix;
         /// <summary>
         /// Copies that failed in this run.
         /// </summary>
         private int Failed;
-        private int RuYear;
-        private string AimPath;
+        private int BackupPrefix;
+        private string BackupFolder;
         private FolderBrowserDialog folderBrowserDialog1;
         private Label label5;
         private Button button3;
@@ -66,14 +66,14 @@ namespace Privetor
         public Inport()
         {
             this.InitializeComponent();
-            this.Act = -1;
-            this.Time_Can = true;
+            this.Mode = -1;
+            this.Idle = true;
             this.File_size = 0L;
             this.File_count = 0;
-            this.Ding = 0;
-            this.RuFile = 0;
-            this.RuYear = 0;
-            this.AimPath = "F:\\ppo";
+            this.LastJob = 0;
+            this.BackupSuffix = 0;
+            this.BackupPrefix = 0;
+            this.BackupFolder = "F:\\ppo";
         }
 
         protected override void Dispose(bool disposing)
@@ -85,7 +85,7 @@ namespace Privetor
 
         private void InitializeComponent()
         {
-            this.components = (IContainer) new Container();
+            this.components = new Container();
             ResourceManager resourceManager = new ResourceManager(typeof (Inport));
             this.button1 = new Button();
             this.button2 = new Button();
@@ -193,21 +193,21 @@ namespace Privetor
             this.label6.Visible = false;
             this.AutoScaleBaseSize = new Size(6, 14);
             this.ClientSize = new Size(370, 351);
-            this.Controls.Add((Control) this.label6);
-            this.Controls.Add((Control) this.progressBar1);
-            this.Controls.Add((Control) this.button3);
-            this.Controls.Add((Control) this.label5);
-            this.Controls.Add((Control) this.textBox3);
-            this.Controls.Add((Control) this.label4);
-            this.Controls.Add((Control) this.textBox2);
-            this.Controls.Add((Control) this.label3);
-            this.Controls.Add((Control) this.textBox1);
-            this.Controls.Add((Control) this.label2);
-            this.Controls.Add((Control) this.label1);
-            this.Controls.Add((Control) this.dateTimePicker2);
-            this.Controls.Add((Control) this.dateTimePicker1);
-            this.Controls.Add((Control) this.button2);
-            this.Controls.Add((Control) this.button1);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.textBox3);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.textBox2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.dateTimePicker2);
+            this.Controls.Add(this.dateTimePicker1);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.Icon = (Icon) resourceManager.GetObject("$this.Icon");
             this.MaximizeBox = false;
@@ -228,9 +228,9 @@ namespace Privetor
         /// Call before showing the form. It sets the mode and relabels the window, the path label
         /// and the start button to match.
         /// </summary>
-        public void ACT(int i)
+        public void SetMode(int i)
         {
-            this.Act = i;
+            this.Mode = i;
             if (i == 0)
             {
                 this.Text = "文档备份至光盘 G:";
@@ -269,193 +269,183 @@ namespace Privetor
             int month2 = this.dateTimePicker2.Value.Month;
             int day1 = this.dateTimePicker1.Value.Day;
             int day2 = this.dateTimePicker2.Value.Day;
-            if (this.Act == 0)
+            if (this.Mode == 0)
             {
                 // In backup mode the path box names the folder that holds the Data index, and
-                // targets go under AimPath.
-                string str1 = this.textBox3.Text.ToString().Trim();
+                // targets go under BackupFolder.
+                string sourceFolder = this.textBox3.Text.Trim();
                 this.label4.Text = "进度：";
                 this.label6.Visible = true;
                 // The progress bar is placed over the path box, so the box is hidden while
                 // progress is shown.
                 this.textBox3.Visible = false;
                 this.progressBar1.Visible = true;
-                int num1 = 1;
+                int volume = 1;
                 XmlDocument xmlDocument = new XmlDocument();
                 // Index files are read as DataXml1.xml, DataXml2.xml and so on until the first
                 // missing number. A gap in the numbering ends the scan.
-                while (File.Exists(str1 + "\\Data\\DataXml" + (object) num1 + ".xml"))
+                while (File.Exists(sourceFolder + "\\Data\\DataXml" + volume + ".xml"))
                 {
-                    xmlDocument.Load(str1 + "\\Data\\DataXml" + (object) num1 + ".xml");
+                    xmlDocument.Load(sourceFolder + "\\Data\\DataXml" + volume + ".xml");
                     // Each child of the root Glob element is one document, with Year, Month, Day,
                     // Path, Kind and Size attributes. int.Parse throws if a date attribute is not
                     // a number.
                     foreach (XmlNode childNode in xmlDocument.SelectSingleNode("Glob").ChildNodes)
                     {
-                        Inport.CopyJob doin = new Inport.CopyJob();
-                        doin.Beha = 0;
+                        Inport.CopyJob job = new Inport.CopyJob();
+                        job.Mode = this.Mode;
                         XmlElement xmlElement = (XmlElement) childNode;
-                        int num2 = int.Parse(xmlElement.GetAttribute("Year"));
-                        int int2_1 = int.Parse(xmlElement.GetAttribute("Month"));
-                        int num3 = int.Parse(xmlElement.GetAttribute("Day"));
+                        int year = int.Parse(xmlElement.GetAttribute("Year"));
+                        int month = int.Parse(xmlElement.GetAttribute("Month"));
+                        int day = int.Parse(xmlElement.GetAttribute("Day"));
                         // Years strictly between the two picked years always match. An entry in
                         // the start or end year goes through the month and day tests below.
-                        if (year1 < num2 && num2 < year2)
+                        if (year1 < year && year < year2)
                         {
-                            string attribute = xmlElement.GetAttribute("Path");
-                            ++this.Ding;
-                            ++this.RuFile;
-                            doin.Sequence = this.Ding;
-                            doin.SourcePath = attribute;
+                            ++this.LastJob;
+                            ++this.BackupSuffix;
+                            job.Sequence = this.LastJob;
+                            job.SourcePath = xmlElement.GetAttribute("Path");
                             // Parts are joined without separators, the month and day with two digits
-                            // each, e.g. AimPath F:\ppo, RuYear 0, date 2006/11/5, RuFile 7, Kind doc
+                            // each, e.g. BackupFolder F:\ppo, BackupPrefix 0, date 2006/11/5, BackupSuffix 7, Kind doc
                             // gives F:\ppo\0200611057.doc.
-                            doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
-                            Inport.Doing.Add((object) doin);
+                            job.TargetPath = this.BackupFolder + "\\" + this.BackupPrefix + year + month.ToString("00") + day.ToString("00") + this.BackupSuffix + "." + xmlElement.GetAttribute("Kind");
+                            Inport.CopyJobs.Add(job);
                         }
-                        else if (year1 == num2 || num2 == year2)
+                        else if (year1 == year || year == year2)
                         {
-                            if (year1 == num2)
+                            if (year1 == year)
                             {
-                                if (month1 < int2_1 && (num2 < year2 || int2_1 < month2 || (int2_1 == month2 && num3 <= day2)))
+                                if (month1 < month && (year < year2 || month < month2 || (month == month2 && day <= day2)))
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++this.Ding;
-                                    ++this.RuFile;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++this.LastJob;
+                                    ++this.BackupSuffix;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = this.BackupFolder + "\\" + this.BackupPrefix + year + month.ToString("00") + day.ToString("00") + this.BackupSuffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
-                                else if (month1 == int2_1 && day1 <= num3 && (num2 < year2 || month1 < month2 || num3 <= day2))
+                                else if (month1 == month && day1 <= day && (year < year2 || month1 < month2 || day <= day2))
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++this.Ding;
-                                    ++this.RuFile;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++this.LastJob;
+                                    ++this.BackupSuffix;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = this.BackupFolder + "\\" + this.BackupPrefix + year + month.ToString("00") + day.ToString("00") + this.BackupSuffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
                             }
-                            else if (num2 == year2)
+                            else if (year == year2)
                             {
-                                if (int2_1 < month2)
+                                if (month < month2)
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++this.Ding;
-                                    ++this.RuFile;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++this.LastJob;
+                                    ++this.BackupSuffix;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = this.BackupFolder + "\\" + this.BackupPrefix + year + month.ToString("00") + day.ToString("00") + this.BackupSuffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
-                                else if (month2 == int2_1 && num3 <= day2)
+                                else if (month2 == month && day <= day2)
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++this.Ding;
-                                    ++this.RuFile;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = this.AimPath + "\\" + (object) this.RuYear + (object) num2 + int2_1.ToString("00") + num3.ToString("00") + (object) this.RuFile + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++this.LastJob;
+                                    ++this.BackupSuffix;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = this.BackupFolder + "\\" + this.BackupPrefix + year + month.ToString("00") + day.ToString("00") + this.BackupSuffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
                             }
                         }
                     }
-                    ++num1;
+                    ++volume;
                 }
             }
-            if (this.Act == 1)
+            if (this.Mode == 1)
             {
                 // In export mode the path box is the target folder, and the index is read from the
                 // application's own Data folder.
-                string str = this.textBox3.Text.ToString().Trim();
+                string targetFolder = this.textBox3.Text.Trim();
                 this.label4.Text = "进度：";
                 this.label6.Visible = true;
                 this.textBox3.Visible = false;
                 this.progressBar1.Visible = true;
                 // Name suffix counter, which restarts at 1 on each click. It is incremented before
                 // use, so the first exported file ends in 2.
-                int num1 = 1;
-                int num2 = 1;
+                int suffix = 1;
+                int volume = 1;
                 XmlDocument xmlDocument = new XmlDocument();
-                while (File.Exists(Application.StartupPath + "\\Data\\DataXml" + (object) num2 + ".xml"))
+                while (File.Exists(Application.StartupPath + "\\Data\\DataXml" + volume + ".xml"))
                 {
-                    xmlDocument.Load(Application.StartupPath + "\\Data\\DataXml" + (object) num2 + ".xml");
+                    xmlDocument.Load(Application.StartupPath + "\\Data\\DataXml" + volume + ".xml");
                     foreach (XmlNode childNode in xmlDocument.SelectSingleNode("Glob").ChildNodes)
                     {
-                        Inport.CopyJob doin = new Inport.CopyJob();
-                        doin.Beha = 1;
+                        Inport.CopyJob job = new Inport.CopyJob();
+                        job.Mode = this.Mode;
                         XmlElement xmlElement = (XmlElement) childNode;
-                        int num3 = int.Parse(xmlElement.GetAttribute("Year"));
-                        int num4 = int.Parse(xmlElement.GetAttribute("Month"));
-                        int num5 = int.Parse(xmlElement.GetAttribute("Day"));
-                        if (year1 < num3 && num3 < year2)
+                        int year = int.Parse(xmlElement.GetAttribute("Year"));
+                        int month = int.Parse(xmlElement.GetAttribute("Month"));
+                        int day = int.Parse(xmlElement.GetAttribute("Day"));
+                        if (year1 < year && year < year2)
                         {
-                            string attribute = xmlElement.GetAttribute("Path");
-                            ++num1;
-                            ++this.Ding;
-                            doin.Sequence = this.Ding;
-                            doin.SourcePath = attribute;
+                            ++suffix;
+                            ++this.LastJob;
+                            job.Sequence = this.LastJob;
+                            job.SourcePath = xmlElement.GetAttribute("Path");
                             // Target name, e.g. folder D:\out, date 2006/11/5, suffix 2, Kind doc
                             // gives D:\out\20061105 2.doc without the space, that is
                             // D:\out\200611052.doc. The date part is always eight digits, so
                             // the suffix keeps the names of one run apart.
-                            doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
-                            Inport.Doing.Add((object) doin);
+                            job.TargetPath = targetFolder + "\\" + year + month.ToString("00") + day.ToString("00") + suffix + "." + xmlElement.GetAttribute("Kind");
+                            Inport.CopyJobs.Add(job);
                         }
-                        else if (year1 == num3 || num3 == year2)
+                        else if (year1 == year || year == year2)
                         {
-                            if (year1 == num3)
+                            if (year1 == year)
                             {
-                                if (month1 < num4 && (num3 < year2 || num4 < month2 || (num4 == month2 && num5 <= day2)))
+                                if (month1 < month && (year < year2 || month < month2 || (month == month2 && day <= day2)))
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++num1;
-                                    ++this.Ding;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++suffix;
+                                    ++this.LastJob;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = targetFolder + "\\" + year + month.ToString("00") + day.ToString("00") + suffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
-                                else if (month1 == num4 && day1 <= num5 && (num3 < year2 || month1 < month2 || num5 <= day2))
+                                else if (month1 == month && day1 <= day && (year < year2 || month1 < month2 || day <= day2))
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++num1;
-                                    ++this.Ding;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++suffix;
+                                    ++this.LastJob;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = targetFolder + "\\" + year + month.ToString("00") + day.ToString("00") + suffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
                             }
-                            else if (num3 == year2)
+                            else if (year == year2)
                             {
-                                if (num4 < month2)
+                                if (month < month2)
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++num1;
-                                    ++this.Ding;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++suffix;
+                                    ++this.LastJob;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = targetFolder + "\\" + year + month.ToString("00") + day.ToString("00") + suffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
-                                else if (month2 == num4 && num5 <= day2)
+                                else if (month2 == month && day <= day2)
                                 {
-                                    string attribute = xmlElement.GetAttribute("Path");
-                                    ++num1;
-                                    ++this.Ding;
-                                    doin.Sequence = this.Ding;
-                                    doin.SourcePath = attribute;
-                                    doin.TargetPath = str + "\\" + (object) num3 + num4.ToString("00") + num5.ToString("00") + (object) num1 + "." + xmlElement.GetAttribute("Kind");
-                                    Inport.Doing.Add((object) doin);
+                                    ++suffix;
+                                    ++this.LastJob;
+                                    job.Sequence = this.LastJob;
+                                    job.SourcePath = xmlElement.GetAttribute("Path");
+                                    job.TargetPath = targetFolder + "\\" + year + month.ToString("00") + day.ToString("00") + suffix + "." + xmlElement.GetAttribute("Kind");
+                                    Inport.CopyJobs.Add(job);
                                 }
                             }
                         }
                     }
-                    ++num2;
+                    ++volume;
                 }
             }
         }
@@ -488,72 +478,71 @@ namespace Privetor
             }
             if (year1 == year2 && month1 == month2 && day1 > day2)
             {
-                int num3 = (int) MessageBox.Show("时间设置错误 ！！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("时间设置错误 ！！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            Inport.CountEntry cou = new Inport.CountEntry();
+            Inport.CountEntry entry = new Inport.CountEntry();
             this.textBox2.Text = this.File_size.ToString();
             this.textBox1.Text = this.File_count.ToString();
             this.label2.Text = "文件数量：正在统计....";
             // In every mode except export, only the reset totals and the status text are shown.
-            if (this.Act != 1)
+            if (this.Mode != 1)
                 return;
-            int num4 = 1;
+            int volume = 1;
             XmlDocument xmlDocument = new XmlDocument();
-            string str = this.textBox3.Text.ToString().Trim();
-            while (File.Exists(Application.StartupPath + "\\Data\\DataXml" + (object) num4 + ".xml"))
+            while (File.Exists(Application.StartupPath + "\\Data\\DataXml" + volume + ".xml"))
             {
-                xmlDocument.Load(Application.StartupPath + "\\Data\\DataXml" + (object) num4 + ".xml");
+                xmlDocument.Load(Application.StartupPath + "\\Data\\DataXml" + volume + ".xml");
                 foreach (XmlNode childNode in xmlDocument.SelectSingleNode("Glob").ChildNodes)
                 {
-                    cou = new Inport.CountEntry();
+                    entry = new Inport.CountEntry();
                     XmlElement xmlElement = (XmlElement) childNode;
-                    int num2 = int.Parse(xmlElement.GetAttribute("Year"));
-                    int int2_1 = int.Parse(xmlElement.GetAttribute("Month"));
-                    int num3 = int.Parse(xmlElement.GetAttribute("Day"));
-                    if (year1 < num2 && num2 < year2)
+                    int year = int.Parse(xmlElement.GetAttribute("Year"));
+                    int month = int.Parse(xmlElement.GetAttribute("Month"));
+                    int day = int.Parse(xmlElement.GetAttribute("Day"));
+                    if (year1 < year && year < year2)
                     {
                         // Size is parsed as a long so totals for large files do not overflow int.
                         // A non-numeric Size throws.
-                        cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
-                        Inport.Count.Add((object) cou);
+                        entry.Size = long.Parse(xmlElement.GetAttribute("Size"));
+                        Inport.CountEntries.Add(entry);
                     }
-                    else if (year1 == num2 || num2 == year2)
+                    else if (year1 == year || year == year2)
                     {
-                        if (year1 == num2)
+                        if (year1 == year)
                         {
-                            if (month1 < int2_1 && (num2 < year2 || int2_1 < month2 || (int2_1 == month2 && num3 <= day2)))
+                            if (month1 < month && (year < year2 || month < month2 || (month == month2 && day <= day2)))
                             {
-                                cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
-                                Inport.Count.Add((object) cou);
+                                entry.Size = long.Parse(xmlElement.GetAttribute("Size"));
+                                Inport.CountEntries.Add(entry);
                             }
-                            else if (month1 == int2_1 && day1 <= num3 && (num2 < year2 || month1 < month2 || num3 <= day2))
+                            else if (month1 == month && day1 <= day && (year < year2 || month1 < month2 || day <= day2))
                             {
-                                cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
-                                Inport.Count.Add((object) cou);
+                                entry.Size = long.Parse(xmlElement.GetAttribute("Size"));
+                                Inport.CountEntries.Add(entry);
                             }
                         }
-                        else if (num2 == year2)
+                        else if (year == year2)
                         {
-                            if (int2_1 < month2)
+                            if (month < month2)
                             {
-                                cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
-                                Inport.Count.Add((object) cou);
+                                entry.Size = long.Parse(xmlElement.GetAttribute("Size"));
+                                Inport.CountEntries.Add(entry);
                             }
-                            else if (month2 == int2_1 && num3 <= day2)
+                            else if (month2 == month && day <= day2)
                             {
-                                cou.Size = long.Parse(xmlElement.GetAttribute("Size"));
-                                Inport.Count.Add((object) cou);
+                                entry.Size = long.Parse(xmlElement.GetAttribute("Size"));
+                                Inport.CountEntries.Add(entry);
                             }
                         }
                     }
                 }
-                ++num4;
+                ++volume;
             }
             // The end-of-count marker follows the last entry.
-            cou = new Inport.CountEntry();
-            cou.Size = -1L;
-            Inport.Count.Add((object) cou);
+            entry = new Inport.CountEntry();
+            entry.Size = -1L;
+            Inport.CountEntries.Add(entry);
         }
 
         /// <summary>
@@ -562,37 +551,35 @@ namespace Privetor
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Time_Can is cleared while an item is handled so that a tick raised during a modal
+            // Idle is cleared while an item is handled so that a tick raised during a modal
             // message box cannot take the next item before this one is finished.
-            if (this.Time_Can && Inport.Doing.Count > 0)
+            if (this.Idle && Inport.CopyJobs.Count > 0)
             {
-                this.Time_Can = false;
+                this.Idle = false;
                 // Takes the first queued item. With RemoveAt(0) below this makes the list a
                 // first-in, first-out queue.
-                IEnumerator enumerator = Inport.Doing.GetEnumerator(0, 1);
-                enumerator.MoveNext();
-                Inport.CopyJob doin = (Inport.CopyJob) enumerator.Current;
-                Inport.Doing.RemoveAt(0);
-                // Percent uses the job's Sequence against Ding, the number of the last queued job,
-                // e.g. Sequence 3 of Ding 12 gives 25, so the last job of the run gives 100 whether
+                Inport.CopyJob job = (Inport.CopyJob) Inport.CopyJobs[0];
+                Inport.CopyJobs.RemoveAt(0);
+                // Percent uses the job's Sequence against LastJob, the number of the last queued job,
+                // e.g. Sequence 3 of LastJob 12 gives 25, so the last job of the run gives 100 whether
                 // or not the documents were counted first.
-                int num = this.Ding > 0 ? doin.Sequence * 100 / this.Ding : 0;
-                this.label6.Text = num.ToString() + "%";
+                int percent = this.LastJob > 0 ? job.Sequence * 100 / this.LastJob : 0;
+                this.label6.Text = percent.ToString() + "%";
                 // The label shows the raw percent, but the bar is clamped to 0–100 because
                 // ProgressBar.Value throws outside its default Minimum and Maximum.
-                if (num > 100)
-                    num = 100;
-                if (num < 0)
-                    num = 0;
-                this.progressBar1.Value = num;
+                if (percent > 100)
+                    percent = 100;
+                if (percent < 0)
+                    percent = 0;
+                this.progressBar1.Value = percent;
                 // Any exception from the delete or copy is caught and counted in Failed, so the
                 // queue moves on to the next job. A missing source file is skipped without an error.
                 try
                 {
-                    if (File.Exists(doin.TargetPath))
-                        File.Delete(doin.TargetPath);
-                    if (File.Exists(doin.SourcePath))
-                        File.Copy(doin.SourcePath, doin.TargetPath, true);
+                    if (File.Exists(job.TargetPath))
+                        File.Delete(job.TargetPath);
+                    if (File.Exists(job.SourcePath))
+                        File.Copy(job.SourcePath, job.TargetPath, true);
                 }
                 catch
                 {
@@ -601,50 +588,48 @@ namespace Privetor
                 // Compared after clamping, so a percent above 100 also ends the run. The form
                 // closes once the message is dismissed; a run with failed copies ends on the
                 // failure message instead of the mode's success message.
-                if (num == 100)
+                if (percent == 100)
                 {
                     if (this.Failed > 0)
                         MessageBox.Show(this.Failed.ToString() + " 个文件未能复制", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    else switch (this.Act)
+                    else switch (this.Mode)
                     {
                         case 0:
-                            int num1 = (int) MessageBox.Show("文件刻录成功", "成功", MessageBoxButtons.OK);
+                            MessageBox.Show("文件刻录成功", "成功", MessageBoxButtons.OK);
                             break;
                         case 1:
-                            int num2 = (int) MessageBox.Show("文件导出成功", "成功", MessageBoxButtons.OK);
+                            MessageBox.Show("文件导出成功", "成功", MessageBoxButtons.OK);
                             break;
                         case 2:
-                            int num3 = (int) MessageBox.Show("文件导入成功", "成功", MessageBoxButtons.OK);
+                            MessageBox.Show("文件导入成功", "成功", MessageBoxButtons.OK);
                             break;
                     }
                     this.Close();
                 }
-                this.Time_Can = true;
+                this.Idle = true;
             }
-            if (!this.Time_Can || Inport.Count.Count <= 0)
+            if (!this.Idle || Inport.CountEntries.Count <= 0)
                 return;
-            this.Time_Can = false;
-            IEnumerator enumerator1 = Inport.Count.GetEnumerator(0, 1);
-            enumerator1.MoveNext();
-            Inport.CountEntry cou = (Inport.CountEntry) enumerator1.Current;
-            Inport.Count.RemoveAt(0);
+            this.Idle = false;
+            Inport.CountEntry entry = (Inport.CountEntry) Inport.CountEntries[0];
+            Inport.CountEntries.RemoveAt(0);
             // A Size of -1 is the end-of-count marker: it shows the finished message and is not
             // added to the totals.
-            if (cou.Size == -1L)
+            if (entry.Size == -1L)
             {
                 this.label2.Text = "文件数量：";
-                int num = (int) MessageBox.Show("统计完成", "信息");
-                this.Time_Can = true;
+                MessageBox.Show("统计完成", "信息");
+                this.Idle = true;
             }
             else
             {
                 ++this.File_count;
-                this.File_size += cou.Size;
+                this.File_size += entry.Size;
                 this.textBox2.Text = this.File_size.ToString();
                 this.textBox1.Text = this.File_count.ToString();
-                this.Time_Can = true;
+                this.Idle = true;
             }
-            this.Time_Can = true;
+            this.Idle = true;
         }
 
         /// <summary>
@@ -657,12 +642,12 @@ namespace Privetor
         }
 
         /// <summary>
-        /// One queued file copy. Sequence is its position in the run for the percentage, and Beha
+        /// One queued file copy. Sequence is its position in the run for the percentage, and Mode
         /// records the mode that queued it.
         /// </summary>
         public class CopyJob
         {
-            public int Beha;
+            public int Mode;
             public int Sequence;
             public string SourcePath;
             public string TargetPath;

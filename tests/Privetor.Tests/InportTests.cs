@@ -53,7 +53,7 @@ namespace Privetor.Tests
 			{
 				Ui.Answer(said,DialogResult.OK);
 				d=new Inport();
-				d.ACT(1);
+				d.SetMode(1);
 				d.Show();
 				Ui.Get<DateTimePicker>(d,"dateTimePicker1").Value=from;
 				Ui.Get<DateTimePicker>(d,"dateTimePicker2").Value=to;

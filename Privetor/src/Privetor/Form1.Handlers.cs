@@ -789,7 +789,7 @@ POT_Y=0;
 		private void menuItem12_Click(object sender, System.EventArgs e)
 		{
 			Inport INp = new Inport();
-			INp.ACT(2);
+			INp.SetMode(2);
 			INp.ShowDialog();
 			INp.Dispose();
 		}
@@ -797,7 +797,7 @@ POT_Y=0;
 		private void menuItem64_Click(object sender, System.EventArgs e)
 		{
 			Inport INp = new Inport();
-			INp.ACT(0);
+			INp.SetMode(0);
 			INp.ShowDialog();
 			INp.Dispose();
 		}
@@ -805,7 +805,7 @@ POT_Y=0;
 		private void menuItem11_Click(object sender, System.EventArgs e)
 		{
 			Inport INp = new Inport();
-			INp.ACT(1);
+			INp.SetMode(1);
 			INp.ShowDialog();
 			INp.Dispose();
 
