@@ -31,8 +31,8 @@ namespace Privetor
 			private System.Windows.Forms.Label label10;
 		
 			public int DataFileCount;
-			private bool dd;
-			private bool ff;
+			private bool unregistered;
+			private bool canEdit;
 			private System.Windows.Forms.DateTimePicker dateTimePicker1;
 
 
@@ -45,14 +45,14 @@ namespace Privetor
 			private System.Windows.Forms.TextBox text_NUM;
 			private System.Windows.Forms.ComboBox text_Male;
 			private System.Windows.Forms.DateTimePicker text_date;
-			private string Timett;
+			private string loadedDate;
 
 
 		#endregion
 		#region 状态标记
-			private string PPTH;
-			private int FIL;
-			private int NOD;
+			private string filePath;
+			private int entryVolume;
+			private int entryIndex;
 		#endregion
 		/// <summary>
 		/// 初期化
@@ -65,13 +65,13 @@ namespace Privetor
 			InitializeComponent();
 
 			DataFileCount=1;
-			PPTH="";
-			FIL=1;
-			NOD=0;
-			dd=true;
-			ff=true;
+			filePath="";
+			entryVolume=1;
+			entryIndex=0;
+			unregistered=true;
+			canEdit=true;
 
-			Timett="";
+			loadedDate="";
 		}
 
 		/// <summary>
@@ -417,7 +417,7 @@ namespace Privetor
 		public void FindFile(string ath)
 		{
 			XmlDocument xmlDoc=new XmlDocument();//根据文档名生成的名字
-			PPTH=ath;
+			filePath=ath;
 			try
 			{
 				// Only files 1 to DataFileCount are searched, and the path must match exactly,
@@ -437,14 +437,14 @@ namespace Privetor
 						string tt="";
 						
 						text_AUTH.Text=Fs.GetAttribute("UserName");
-						Tname=text_AUTH.Text.Trim();
+						loadedAuthor=text_AUTH.Text.Trim();
 						text_Title.Text=Fs.GetAttribute("Name");
 						text_KeyWords.Text=Fs.GetAttribute("Txt");
 						tt=Fs.GetAttribute("Time");
 						// Time is stored as the date, a space, then the weekday. Without a space
 						// Substring throws, the catch ends the lookup and the later fields and
-						// FIL/NOD are left as they were.
-						Timett=tt.Substring(0,tt.IndexOf(" "));
+						// entryVolume/entryIndex are left as they were.
+						loadedDate=tt.Substring(0,tt.IndexOf(" "));
 						text_Content.Text=Fs.GetAttribute("Conten");
 						if(Fs.GetAttribute("Male")=="M")
 							text_Male.Text="男士";
@@ -457,10 +457,10 @@ namespace Privetor
 						text_Company.Text=tt.Substring(0,tt.IndexOf("/"));
 						text_Office.Text=tt.Substring(tt.IndexOf("/")+1);
 						text_NUM.Text=Fs.GetAttribute("CodeNu");
-						// FIL and NOD point button1_Click at this entry, so they must stay in step
+						// entryVolume and entryIndex point button1_Click at this entry, so they must stay in step
 						// with the file until it is saved.
-						FIL=i;
-						NOD=j;
+						entryVolume=i;
+						entryIndex=j;
 
 						return ;
 					}
@@ -475,7 +475,7 @@ namespace Privetor
 		//信息
 		public bool IsUnregistered()
 		{
-			if(dd)
+			if(unregistered)
 				return true;
 			else
 				return false;
@@ -483,7 +483,7 @@ namespace Privetor
 		//优先
 		public bool CanEdit()
 		{
-			if(ff)
+			if(canEdit)
 				return true;
 			else
 				return false;
@@ -491,11 +491,11 @@ namespace Privetor
 		//查询
 		public void SEEFile(string ppath)
 		{
-			// The path is stored upper-case and matched without regard to case, so PPTH matches in
+			// The path is stored upper-case and matched without regard to case, so filePath matches in
 			// button1_Click as well.
 			ppath=ppath.ToUpper().Trim();
 			XmlDocument xmlDoc=new XmlDocument();//根据文档名生成的名字
-			PPTH=ppath;
+			filePath=ppath;
 			XmlNode Fils;
 			try
 			{
@@ -516,15 +516,15 @@ namespace Privetor
 						XmlElement Fs=(XmlElement)Fils.ChildNodes[j];
 						if(ppath.ToUpper()==Fs.GetAttribute("Path").ToUpper())
 						{
-							dd=false;
+							unregistered=false;
 							string tt="";
 						
 							text_AUTH.Text=Fs.GetAttribute("UserName");
-							Tname=text_AUTH.Text.Trim();
+							loadedAuthor=text_AUTH.Text.Trim();
 							text_Title.Text=Fs.GetAttribute("Name");
 							text_KeyWords.Text=Fs.GetAttribute("Txt");
 							tt=Fs.GetAttribute("Time");
-							Timett=tt.Substring(0,tt.IndexOf(" "));
+							loadedDate=tt.Substring(0,tt.IndexOf(" "));
 							text_Content.Text=Fs.GetAttribute("Conten");
 							if(Fs.GetAttribute("Male")=="M")
 								text_Male.Text="男士";
@@ -535,8 +535,8 @@ namespace Privetor
 							text_Company.Text=tt.Substring(0,tt.IndexOf("/"));
 							text_Office.Text=tt.Substring(tt.IndexOf("/")+1);
 							text_NUM.Text=Fs.GetAttribute("CodeNu");
-							FIL=i;
-							NOD=j;
+							entryVolume=i;
+							entryIndex=j;
 
 							return ;
 						}
@@ -547,24 +547,24 @@ namespace Privetor
 			catch
 			{}
 			
-			// dd stays true only when no entry matched or a read failed. Registering clears ff,
+			// unregistered stays true only when no entry matched or a read failed. Registering clears canEdit,
 			// which sends button1_Click to the append branch.
-			if(dd)//创建新文档数据
+			if(unregistered)//创建新文档数据
 			{
 				DialogResult result;
 				result=MessageBox.Show("该文件尚未注册，是否现在注册？   ","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Information);
 				if(result==DialogResult.OK)
 				{
-					ff=false;
+					canEdit=false;
 					FileInfo fs=new FileInfo(ppath);
 					if(fs.Name.LastIndexOf(".")==-1)
 						text_Title.Text=fs.Name;
 					else
 						text_Title.Text=fs.Name.Substring(0,fs.Name.LastIndexOf("."));
-					text_KeyWords.Text=REAding(fs); 
+					text_KeyWords.Text=ReadText(fs); 
 					// Keeps the part of the last write time before its last space, i.e. the date
 					// without the time.
-					Timett=fs.LastWriteTime.ToString().Substring(0,fs.LastWriteTime.ToString().LastIndexOf(" "));
+					loadedDate=fs.LastWriteTime.ToString().Substring(0,fs.LastWriteTime.ToString().LastIndexOf(" "));
 					text_Content.Text=Find_Content(fs.Name);
 					text_Tag.Text="其他(标签)";
 					text_NUM.Text="0001";
@@ -576,7 +576,7 @@ namespace Privetor
 					text_Company.Text=Sysbook.ChildNodes[2].InnerText;
 					text_Office.Text=Sysbook.ChildNodes[3].InnerText;
 					text_AUTH.Text=Sysbook.ChildNodes[0].InnerText;
-					Tname=text_AUTH.Text.Trim();
+					loadedAuthor=text_AUTH.Text.Trim();
 					// Any flag other than "M" shows as 女士, the same rule as for stored entries.
 					if(Sysbook.ChildNodes[1].InnerText=="M")
 							text_Male.Text="男士";
@@ -858,56 +858,53 @@ namespace Privetor
 			root.SetAttribute("WeekDay",text_date.Value.DayOfWeek.ToString());
 			root.SetAttribute("Hour",fs.LastWriteTime.Hour.ToString());
 			string ltime=text_date.Value.ToShortDateString();
-			string DementE=text_date.Value.DayOfWeek.ToString().ToUpperInvariant();
-			string yool="";
+			string weekday=text_date.Value.DayOfWeek.ToString().ToUpperInvariant();
 			// Week of year: the day of the year is pushed forward to that week's Saturday, then
 			// divided by 7 and rounded up. For example, day 10 on a Wednesday gives 10+3=13, which
 			// is week 2.
-			int   nt=text_date.Value.DayOfYear;
-			if(DementE=="SATURDAY")
+			int   week=text_date.Value.DayOfYear;
+			if(weekday=="SATURDAY")
 			{
-				nt=nt;
 				ltime+=" 星期六";
 			}
-			if(DementE=="SUNDAY")
+			if(weekday=="SUNDAY")
 			{
-				nt=nt+6;
+				week=week+6;
 				ltime+=" 星期日";
 			}
-			if(DementE=="MONDAY")
+			if(weekday=="MONDAY")
 			{
-				nt=nt+5;
+				week=week+5;
 				ltime+=" 星期一";
 			}
-			if(DementE=="TUESDAY")
+			if(weekday=="TUESDAY")
 			{
-				nt=nt+4;
+				week=week+4;
 				ltime+=" 星期二";
 			}
-			if(DementE=="WEDNESDAY")
+			if(weekday=="WEDNESDAY")
 			{
-				nt=nt+3;
+				week=week+3;
 				ltime+=" 星期三";
 			}
-			if(DementE=="THURSDAY")
+			if(weekday=="THURSDAY")
 			{
-				nt=nt+2;
+				week=week+2;
 				ltime+=" 星期四";
 			}
-			if(DementE=="FRIDAY")
+			if(weekday=="FRIDAY")
 			{
-				nt=nt+1;
+				week=week+1;
 				ltime+=" 星期五";
 			}
-			// Same as rounding nt/7 up; nt is at least 1, so the week is never 0.
-			if(nt%7==0)
-				nt=( nt-nt%7 )/7;
+			// Same as rounding week/7 up; week is at least 1, so the week is never 0.
+			if(week%7==0)
+				week=( week-week%7 )/7;
 			else
-				nt=( nt-nt%7 )/7+1;
-			yool=nt.ToString();
+				week=( week-week%7 )/7+1;
 			
 			root.SetAttribute("Time",ltime);
-			root.SetAttribute("WeekOfYear",yool);
+			root.SetAttribute("WeekOfYear",week.ToString());
 			root.SetAttribute("Size",fs.Length.ToString());
 			root.SetAttribute("Office",text_Company.Text+"/"+text_Office.Text);
 			root.SetAttribute("Conten",Find_Content(fs.Name));
@@ -925,12 +922,12 @@ namespace Privetor
 			root.SetAttribute("CodeNu","anto");
 			root.SetAttribute("Edit","True");
 			
-			root.SetAttribute("Txt",REAding(fs));
+			root.SetAttribute("Txt",ReadText(fs));
 			Glob.AppendChild(root);//启动节点更新
 			return xmlDoc;
 		}
 		//读取文档摘要
-		private string REAding(FileInfo fs)
+		private string ReadText(FileInfo fs)
 		{
 			try
 			{
@@ -940,7 +937,7 @@ namespace Privetor
 				switch(ec)//txt doc xls ppt eml wps xml htm pdf chat
 				{
 					case ".TXT":return Readtxt.GetTxt(fs.FullName);
-					case ".DOC":return ReadDoc.ReaDing(fs.FullName);
+					case ".DOC":return ReadDoc.GetTxt(fs.FullName);
 					case ".XLS":return "";
 					case ".PPT":return "";
 					case ".EML":return "";
@@ -962,15 +959,15 @@ namespace Privetor
 			XmlDocument xmlDots=new XmlDocument();//根据文档名生成的名字
 			try
 			{
-				if(ff)
+				if(canEdit)
 				{
-					xmlDots.Load(Application.StartupPath+"\\Data\\DataXml"+FIL.ToString().Trim()+".xml");
+					xmlDots.Load(Application.StartupPath+"\\Data\\DataXml"+entryVolume.ToString().Trim()+".xml");
 					XmlNode Fils;
 					Fils=xmlDots.ChildNodes.Item(1);// Glob
-					XmlElement Fs=(XmlElement)Fils.ChildNodes[NOD];
+					XmlElement Fs=(XmlElement)Fils.ChildNodes[entryIndex];
 					// The entry is updated only if it still holds the same path. Otherwise nothing
 					// is saved and the dialog stays open.
-					if(PPTH.ToUpper()==Fs.GetAttribute("Path").ToUpper())
+					if(filePath.ToUpper()==Fs.GetAttribute("Path").ToUpper())
 					{
 						string tt;
 						tt=text_date.Value.Year.ToString()+"-"+text_date.Value.Month.ToString()+"-"+text_date.Value.Day.ToString();
@@ -982,23 +979,23 @@ namespace Privetor
 						if(text_date.Value.DayOfWeek.ToString().ToUpper()=="THURSDAY") tt+=" 星期四";
 						if(text_date.Value.DayOfWeek.ToString().ToUpperInvariant()=="FRIDAY") tt+=" 星期五";
 						Fs.SetAttribute("UserName",text_AUTH.Text.Trim());
-						if(Tname!=text_AUTH.Text.Trim())
+						if(loadedAuthor!=text_AUTH.Text.Trim())
 						{
-							XmlDocument Acx= new XmlDocument ();
-							Acx.Load(Application.StartupPath+"\\Aust.xml");
+							XmlDocument xmlAust= new XmlDocument ();
+							xmlAust.Load(Application.StartupPath+"\\Aust.xml");
 							XmlNode Problem;
-							Problem=Acx.ChildNodes.Item(1);
-							bool bol=true;
+							Problem=xmlAust.ChildNodes.Item(1);
+							bool isNewAuthor=true;
 							for(int i=0;i<Problem.ChildNodes.Count;i++)
-								if(Tname==Problem.ChildNodes[i].InnerText.Trim())
-								{	bol=false;	break;}
-							if(bol)
+								if(loadedAuthor==Problem.ChildNodes[i].InnerText.Trim())
+								{	isNewAuthor=false;	break;}
+							if(isNewAuthor)
 							{	XmlNode melt;
-								melt=Acx.CreateNode(XmlNodeType.Element,"Name","");
+								melt=xmlAust.CreateNode(XmlNodeType.Element,"Name","");
 								melt.InnerText=text_AUTH.Text.Trim();
-								XmlElement elt=Acx.DocumentElement;
+								XmlElement elt=xmlAust.DocumentElement;
 								elt.AppendChild(melt);
-								Acx.Save(Application.StartupPath+"\\Aust.xml");//保存备选
+								xmlAust.Save(Application.StartupPath+"\\Aust.xml");//保存备选
 							}
 						}
 						Fs.SetAttribute("Name",text_Title.Text.Trim());
@@ -1014,13 +1011,13 @@ namespace Privetor
 							Fs.SetAttribute("Male","F");
 						Fs.SetAttribute("Tag",text_Tag.Text);
 						Fs.SetAttribute("Office",text_Company.Text+"/"+text_Office.Text);
-						// The date is built without zero padding, the same form as Timett, and any
+						// The date is built without zero padding, the same form as loadedDate, and any
 						// change marks the entry Edit="False".
 						string su=text_date.Value.Year.ToString()+"-"+text_date.Value.Month.ToString()+"-"+text_date.Value.Day.ToString();
-						if(Timett!=su)//存储区时状态
+						if(loadedDate!=su)//存储区时状态
 							Fs.SetAttribute("Edit","False");
 						Fs.SetAttribute("CodeNu",text_NUM.Text);
-						xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+FIL.ToString().Trim()+".xml");
+						xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+entryVolume.ToString().Trim()+".xml");
 						Close();
 						return;
 					}
@@ -1030,31 +1027,31 @@ namespace Privetor
 					// The second child of NorFils.xml gives the number of the data file that takes
 					// new entries.
 					xmlDots.Load(Application.StartupPath+"\\NorFils.xml");
-					string dls=xmlDots.ChildNodes[1].InnerText.Trim();
+					string volume=xmlDots.ChildNodes[1].InnerText.Trim();
 					xmlDots=new XmlDocument();
-					xmlDots.Load(Application.StartupPath+"\\Data\\DataXml"+dls+".xml");//DataXml
+					xmlDots.Load(Application.StartupPath+"\\Data\\DataXml"+volume+".xml");//DataXml
 					
 					XmlNode Fils;
 					Fils=xmlDots.ChildNodes[1];// Glob
-					int NN=xmlDots.ChildNodes[1].ChildNodes.Count;
+					int entryCount=xmlDots.ChildNodes[1].ChildNodes.Count;
 					// Readfile takes the title, author, date and other values from the controls,
 					// so they must be filled before this call.
-					FileInfo fs=new FileInfo(PPTH);
+					FileInfo fs=new FileInfo(filePath);
 					xmlDots=Readfile(xmlDots,fs);
-					xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+dls+".xml");
-					NN++;
-					// NN counts the entries after the append, so a data file that reaches 100
+					xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+volume+".xml");
+					entryCount++;
+					// entryCount counts the entries after the append, so a data file that reaches 100
 					// entries causes the next numbered file to be created empty, e.g. DataXml3
 					// full makes DataXml4.
-					if(NN>99)
+					if(entryCount>99)
 					{
-						NN=int.Parse(dls);
-						NN++;
+						entryCount=int.Parse(volume);
+						entryCount++;
 						xmlDots= new XmlDocument ();
 						// New data files must keep the XML declaration first, because every reader
 						// takes the Glob root as ChildNodes[1].
 						xmlDots.LoadXml("<?xml version='1.0'\tencoding='utf-8'?><Glob sy='root' value='简体中文,0.86版'></Glob>");
-						xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+NN+".xml");
+						xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+entryCount+".xml");
 					}
 					Close();
 					return;
@@ -1072,7 +1069,7 @@ namespace Privetor
 		{
 		
 		}
-		string Tname="";
+		string loadedAuthor="";
 		public bool Authbool=false;
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
@@ -1094,7 +1091,7 @@ namespace Privetor
 		{
 			// Load runs before the first show, so FindFile or SEEFile has to be called before Show
 			// for the date to appear.
-			text_date.Text=Timett;//上次修改的时间 
+			text_date.Text=loadedDate;//上次修改的时间 
 			try
 			{
 				XmlDocument xmlDoc=new XmlDocument();//备用人员库生成 

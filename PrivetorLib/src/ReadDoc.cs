@@ -14,7 +14,7 @@ namespace Privetor
 		/// <summary>
 		/// 按 FIB 找到表流中的 Clx，依片段表拼出文字；段落标记换成换行，其余控制字符去掉。
 		/// </summary>
-		public static string ReaDing(string path)
+		public static string GetTxt(string path)
 		{
 			byte[] word;
 			byte[] table;

@@ -185,7 +185,7 @@ namespace Privetor.Tests
 			File.WriteAllText(Docs("a.htm"),"<html><head><style>p{}</style><script>x()</script></head><body><p>网页&lt;文字&gt;</p></body></html>");
 			Assert.Equal("网页<文字>",ReadHTML.GetTxt(Docs("a.htm")));
 			DocFile.Write(Docs("a.doc"),"Hello Word\rSecond");
-			Assert.Equal("Hello Word\r\nSecond",ReadDoc.ReaDing(Docs("a.doc")));
+			Assert.Equal("Hello Word\r\nSecond",ReadDoc.GetTxt(Docs("a.doc")));
 		}
 	}
 }

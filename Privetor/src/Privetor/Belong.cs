@@ -7,7 +7,7 @@ namespace Privetor
 {
 	/// <summary>
 	/// Dialog for one file's catalogue entry. SEEFile or FindFile fill it from DataXml*.xml.
-	/// Confirm either rewrites the entry found (ff true) or appends a new one (ff false, set when
+	/// Confirm either rewrites the entry found (canEdit true) or appends a new one (canEdit false, set when
 	/// the user agrees to register).
 	/// </summary>
 	public class Belong : System.Windows.Forms.Form
@@ -33,24 +33,24 @@ namespace Privetor
 		private System.Windows.Forms.ComboBox text_Male;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.DateTimePicker dateTimePicker1;
-		public int AlFi;
+		public int DataFileCount;
 		private System.Windows.Forms.DateTimePicker text_date;
 		/// <summary>
-		/// dd stays true until SEEFile finds an entry. ff turns false only when a new file is
-		/// accepted for registration. bk and pu report them.
+		/// unregistered stays true until SEEFile finds an entry. canEdit turns false only when a new file is
+		/// accepted for registration. IsUnregistered and CanEdit report them.
 		/// </summary>
-		private bool dd,ff;
+		private bool unregistered,canEdit;
 		private System.Windows.Forms.Timer timer1;
-		private string Timett;
+		private string loadedDate;
 		private System.Windows.Forms.TextBox text_AUTHE;
-		private string PPTH;
+		private string filePath;
 		private System.Windows.Forms.ComboBox text_AUTH;
 		/// <summary>
 		/// File number and child index of the entry last found. The update branch of button1_Click
 		/// reopens exactly this node.
 		/// </summary>
-		private int FIL, NOD;
-		string Tname="";
+		private int entryVolume, entryIndex;
+		string loadedAuthor="";
 		public bool Authbool=false;
 		private System.ComponentModel.IContainer components;
 
@@ -60,13 +60,13 @@ namespace Privetor
 			// Windows 窗体设计器支持所必需的
 			//
 			InitializeComponent();
-			AlFi=1;
-			PPTH="";
-			FIL=1;
-			NOD=0;
-			dd=true;
-			ff=true;
-			Timett="";
+			DataFileCount=1;
+			filePath="";
+			entryVolume=1;
+			entryIndex=0;
+			unregistered=true;
+			canEdit=true;
+			loadedDate="";
 		}
 
 		/// <summary>
@@ -409,13 +409,13 @@ namespace Privetor
 		//捕获属性
 		public void FindFile(string ath)
 		{
-			// Matches the path exactly and case-sensitively. Unlike SEEFile, it leaves dd
+			// Matches the path exactly and case-sensitively. Unlike SEEFile, it leaves unregistered
 			// unchanged.
 			XmlDocument xmlDoc=new XmlDocument();
-			PPTH=ath;
+			filePath=ath;
 			try
 			{
-				for(int i=1;i<=AlFi;i++)
+				for(int i=1;i<=DataFileCount;i++)
 				{
 					xmlDoc.Load(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+i.ToString().Trim()+".xml");
 					// Index 1 assumes the file starts with an XML declaration, as the files
@@ -429,14 +429,14 @@ namespace Privetor
 							string gft="";
 
 							text_AUTH.Text=Foldernode.GetAttribute("UserName");
-							Tname=text_AUTH.Text.Trim();
+							loadedAuthor=text_AUTH.Text.Trim();
 							text_Title.Text=Foldernode.GetAttribute("Name");
 							text_KeyWords.Text=Foldernode.GetAttribute("Txt");
 							gft=Foldernode.GetAttribute("Time");
 							// Time is stored as a date, a space and a weekday. Only the date part
 							// is kept, and it is compared with the picker in button1_Click. A Time
 							// without a space throws and ends the scan.
-							Timett=gft.Substring(0,gft.IndexOf(" "));
+							loadedDate=gft.Substring(0,gft.IndexOf(" "));
 							text_Content.Text=Foldernode.GetAttribute("Conten");
 							// Any value other than "M", including a missing attribute, shows 女士.
 							if(Foldernode.GetAttribute("Male")=="M")
@@ -455,8 +455,8 @@ namespace Privetor
 							text_Company.Text=gft.Substring(0,gft.IndexOf("/"));
 							text_Office.Text=gft.Substring(gft.IndexOf("/")+1);
 							text_NUM.Text=Foldernode.GetAttribute("CodeNu");
-							FIL=i;
-							NOD=y;
+							entryVolume=i;
+							entryIndex=y;
 							return;
 						}
 						
@@ -469,16 +469,16 @@ namespace Privetor
 			}
 		}
 
-		public bool bk()
+		public bool IsUnregistered()
 		{
-			if(dd)
+			if(unregistered)
 				return true;
 			else
 				return false;
 		}
-		public bool pu()
+		public bool CanEdit()
 		{
-			if(ff)
+			if(canEdit)
 				return true;
 			else
 				return false;
@@ -489,7 +489,7 @@ namespace Privetor
 			ppath=ppath.Trim();
 
 			XmlDocument xmlDoc=new XmlDocument();
-			PPTH=ppath;
+			filePath=ppath;
 			try
 			{
 				// Scans DataXml1, DataXml2, … and stops at the first missing number, so data files
@@ -506,14 +506,14 @@ namespace Privetor
 						XmlElement Foldernode =(XmlElement)allFolderNode.ChildNodes[y];
 						if(ppath.ToUpper()==Foldernode.GetAttribute("Path").ToUpper())
 						{
-							dd=false;
+							unregistered=false;
 							string gft="";
 							text_AUTH.Text=Foldernode.GetAttribute("UserName");
-							Tname=text_AUTH.Text.Trim();
+							loadedAuthor=text_AUTH.Text.Trim();
 							text_Title.Text=Foldernode.GetAttribute("Name");
 							text_KeyWords.Text=Foldernode.GetAttribute("Txt");
 							gft=Foldernode.GetAttribute("Time");
-							Timett=gft.Substring(0,gft.IndexOf(" "));
+							loadedDate=gft.Substring(0,gft.IndexOf(" "));
 							text_Content.Text=Foldernode.GetAttribute("Conten");
 							if(Foldernode.GetAttribute("Male")=="M")
 							{
@@ -528,8 +528,8 @@ namespace Privetor
 							text_Company.Text=gft.Substring(0,gft.IndexOf("/"));
 							text_Office.Text=gft.Substring(gft.IndexOf("/")+1);
 							text_NUM.Text=Foldernode.GetAttribute("CodeNu");
-							FIL=i;
-							NOD=y;
+							entryVolume=i;
+							entryIndex=y;
 							return;
 						}
 					}
@@ -539,23 +539,23 @@ namespace Privetor
 			{
 				
 			}
-			if(dd) // 新文件，提示注册
+			if(unregistered) // 新文件，提示注册
 			{
 				switch(MessageBox.Show("该文件尚未注册，是否现在注册？   ","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Information))
 				{
 					case DialogResult.OK:
 					{
-						ff=false;
+						canEdit=false;
 						System.IO.FileInfo fs=new System.IO.FileInfo(ppath);
 						if(fs.Name.LastIndexOf(".")==-1)
 							text_Title.Text=fs.Name;
 						else
 							text_Title.Text=fs.Name.Substring(0,fs.Name.LastIndexOf("."));
 
-						text_KeyWords.Text=REAding(fs);
+						text_KeyWords.Text=ReadText(fs);
 						// Drops everything after the last space of the local time string, leaving
 						// the date part, as the Time format does.
-						Timett=fs.LastWriteTime.ToString().Substring(0,fs.LastWriteTime.ToString().LastIndexOf(" "));
+						loadedDate=fs.LastWriteTime.ToString().Substring(0,fs.LastWriteTime.ToString().LastIndexOf(" "));
 						text_Content.Text=Find_Content(fs.Name);
 						text_Tag.Text="其他(标签)";
 						text_NUM.Text="0001";
@@ -569,7 +569,7 @@ namespace Privetor
 						text_Company.Text=allFolder.ChildNodes[2].InnerText;
 						text_Office.Text=allFolder.ChildNodes[3].InnerText;
 						text_AUTH.Text=allFolder.ChildNodes[0].InnerText;
-						Tname=text_AUTH.Text.Trim();
+						loadedAuthor=text_AUTH.Text.Trim();
 						if(allFolder.ChildNodes[1].InnerText=="M")
 						{
 							text_Male.Text="男士";
@@ -582,7 +582,7 @@ namespace Privetor
 						break;
 					}
 					// On Cancel both flags stay true, so confirming later takes the update path
-					// with the current FIL and NOD.
+					// with the current entryVolume and entryIndex.
 					case DialogResult.Cancel:
 					{
 						break;
@@ -907,61 +907,59 @@ namespace Privetor
 			Xdata.SetAttribute("WeekDay",System.Convert.ToString(text_date.Value.DayOfWeek,null));
 			Xdata.SetAttribute("Hour",fs.LastWriteTime.Hour.ToString());
 			string ToDay=text_date.Value.ToShortDateString();
-			string TempToDay=Convert.ToString(text_date.Value.DayOfWeek).ToUpperInvariant();
-			string WEKOFYEAR="";
+			string weekday=Convert.ToString(text_date.Value.DayOfWeek).ToUpperInvariant();
 			// Week number for weeks running Sunday to Saturday. The day of the year is moved
 			// forward to the Saturday ending its week, then divided by 7 and rounded up. Day 1 on
 			// a Saturday gives 1, so week 1. Day 2, a Sunday, gives 2+6=8, so week 2. Day 1 on a
 			// Sunday gives 7, so week 1.
-			int WEEKT=(text_date.Value.DayOfYear); //得到年中日n
-			if(TempToDay=="SATURDAY")
-			{		WEEKT=WEEKT;
+			int week=(text_date.Value.DayOfYear); //得到年中日n
+			if(weekday=="SATURDAY")
+			{
 				ToDay=ToDay+" 星期六";
 			}
-			if(TempToDay=="SUNDAY")
+			if(weekday=="SUNDAY")
 			{
-				WEEKT=WEEKT+6;
+				week=week+6;
 				ToDay=ToDay+" 星期日";
 			}
-			if(TempToDay=="MONDAY")
+			if(weekday=="MONDAY")
 			{
-				WEEKT=WEEKT+5;
+				week=week+5;
 				ToDay=ToDay+" 星期一";
 			}
-			if(TempToDay=="TUESDAY")
+			if(weekday=="TUESDAY")
 			{
-				WEEKT=WEEKT+4;
+				week=week+4;
 				ToDay=ToDay+" 星期二";
 			}
-			if(TempToDay=="WEDNESDAY")
+			if(weekday=="WEDNESDAY")
 			{
-				WEEKT=WEEKT+3;
+				week=week+3;
 				ToDay=ToDay+" 星期三";
 			}
-			if(TempToDay=="THURSDAY")
+			if(weekday=="THURSDAY")
 			{
-				WEEKT=WEEKT+2;
+				week=week+2;
 				ToDay=ToDay+" 星期四";
 			}
-			if(TempToDay=="FRIDAY")
+			if(weekday=="FRIDAY")
 			{
-				WEEKT=WEEKT+1;
+				week=week+1;
 				ToDay=ToDay+" 星期五";
 			}
-			if((WEEKT%7)==0)
+			if((week%7)==0)
 			{ 
-				WEEKT=(WEEKT-(WEEKT%7))/7;
+				week=(week-(week%7))/7;
 			}
 			else
 			{
-				WEEKT=(WEEKT-(WEEKT%7))/7+1;
+				week=(week-(week%7))/7+1;
 			}
-			WEKOFYEAR=WEEKT.ToString();
 			
 			// The readers cut this value at its first space, so the short-date format must contain
 			// no space.
 			Xdata.SetAttribute("Time",ToDay);
-			Xdata.SetAttribute("WeekOfYear",WEKOFYEAR);
+			Xdata.SetAttribute("WeekOfYear",week.ToString());
 			Xdata.SetAttribute("Size",fs.Length.ToString());
 			Xdata.SetAttribute("Office",text_Company.Text+"/"+text_Office.Text);
 			Xdata.SetAttribute("Conten",Find_Content(fs.Name));
@@ -982,7 +980,7 @@ namespace Privetor
 			Xdata.SetAttribute("CodeNu","anto");
 			Xdata.SetAttribute("Edit","True");
 		
-			Xdata.SetAttribute("Txt",REAding(fs));
+			Xdata.SetAttribute("Txt",ReadText(fs));
 			
 			root.AppendChild(Xdata);
 			return xmlDoc;		
@@ -992,7 +990,7 @@ namespace Privetor
 		/// Only .TXT, .DOC, .XML and .HTM yield text. Every other extension, and any exception
 		/// while reading, gives an empty summary.
 		/// </summary>
-		private string REAding(System.IO.FileInfo fs)
+		private string ReadText(System.IO.FileInfo fs)
 		{
 			try
 			{
@@ -1002,7 +1000,7 @@ namespace Privetor
 						return Readtxt.GetTxt(fs.FullName);
 
 					case ".DOC":
-						return ReadDoc.ReaDing(fs.FullName);
+						return ReadDoc.GetTxt(fs.FullName);
 					case ".XLS":
 						return "";
 					case ".PPT":
@@ -1036,15 +1034,15 @@ namespace Privetor
 			try
 			{
 				
-				if(ff)
+				if(canEdit)
 				{
 					
-					xmlDoc.Load(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+FIL.ToString().Trim()+".xml");
+					xmlDoc.Load(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+entryVolume.ToString().Trim()+".xml");
 					XmlNode allFolderNode=xmlDoc.ChildNodes.Item(1);
-					XmlElement Foldernode =(XmlElement)allFolderNode.ChildNodes[NOD];
-					// The entry is saved only if node NOD still holds this path, compared
+					XmlElement Foldernode =(XmlElement)allFolderNode.ChildNodes[entryIndex];
+					// The entry is saved only if node entryIndex still holds this path, compared
 					// case-insensitively. Otherwise nothing is written and the dialog stays open.
-					if(PPTH.ToUpper()==Foldernode.GetAttribute("Path").ToUpper())
+					if(filePath.ToUpper()==Foldernode.GetAttribute("Path").ToUpper())
 					{
 						string ToDay=text_date.Value.Year.ToString()+"-"+
 							text_date.Value.Month.ToString()+"-"+
@@ -1079,24 +1077,24 @@ namespace Privetor
 						}
 						Foldernode.SetAttribute("UserName",text_AUTH.Text.Trim());
 						// Aust.xml, the source of the author list in Belong_Load, is only touched
-						// when the author text differs from the name loaded into Tname, and the new name is added
+						// when the author text differs from the name loaded into loadedAuthor, and the new name is added
 						// only when it is not in the list yet. It is
 						// saved before the data file, so a later failure leaves it changed.
-						if(Tname!=text_AUTH.Text.Trim()) // 用户名改变
+						if(loadedAuthor!=text_AUTH.Text.Trim()) // 用户名改变
 						{
 							XmlDocument xmlAust=new XmlDocument();
 							xmlAust.Load(System.Windows.Forms.Application.StartupPath+"\\Aust.xml");
 							XmlNode allFolder=xmlAust.ChildNodes.Item(1);
-							bool fid=true;
+							bool isNewAuthor=true;
 							for(int kh=0;kh<allFolder.ChildNodes.Count;kh++)
 							{
 								if(text_AUTH.Text.Trim()==allFolder.ChildNodes[kh].InnerText.Trim())
 								{
-									fid=false;
+									isNewAuthor=false;
 									break;
 								}
 							}
-							if(fid)
+							if(isNewAuthor)
 							{
 								XmlNode Xdata;
 								Xdata=xmlAust.CreateNode(XmlNodeType.Element,"Name","");
@@ -1129,13 +1127,13 @@ namespace Privetor
 							text_date.Value.Day.ToString();
 						// Once the chosen date differs from the loaded one, Edit becomes False.
 						// This branch never sets it back to True.
-						if(Timett!=ToDay)
+						if(loadedDate!=ToDay)
 						{
 							Foldernode.SetAttribute("Edit","False");
 						}
 
 						Foldernode.SetAttribute("CodeNu",text_NUM.Text);
-						xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+FIL.ToString().Trim()+".xml");
+						xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+entryVolume.ToString().Trim()+".xml");
 						
 						this.Close();
 					}
@@ -1145,26 +1143,26 @@ namespace Privetor
 					// NorFils.xml holds the number of the data file that new entries are appended
 					// to.
 					xmlDoc.Load(System.Windows.Forms.Application.StartupPath+"\\NorFils.xml");
-					string KNU=xmlDoc.ChildNodes[1].InnerText.Trim();
+					string volume=xmlDoc.ChildNodes[1].InnerText.Trim();
 
 					xmlDoc=new XmlDocument();
-					xmlDoc.Load(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+KNU+".xml");
+					xmlDoc.Load(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+volume+".xml");
 					XmlNode allFolderNode=xmlDoc.ChildNodes[1];
-					int neb=xmlDoc.ChildNodes[1].ChildNodes.Count;
-					System.IO.FileInfo fs=new System.IO.FileInfo(PPTH);
+					int entryCount=xmlDoc.ChildNodes[1].ChildNodes.Count;
+					System.IO.FileInfo fs=new System.IO.FileInfo(filePath);
 					xmlDoc=Readfile(xmlDoc,fs);
-					xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+KNU+".xml");
-					// neb now counts the new entry too. At the 100th entry an empty file with a
-					// Glob root is created under the next number. KNU "3" creates DataXml4.xml.
-					neb++;
-					if(neb>99)
+					xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+volume+".xml");
+					// entryCount now counts the new entry too. At the 100th entry an empty file with a
+					// Glob root is created under the next number. volume "3" creates DataXml4.xml.
+					entryCount++;
+					if(entryCount>99)
 					{
-						neb=int.Parse(KNU);
-						neb++;
+						entryCount=int.Parse(volume);
+						entryCount++;
 						xmlDoc=new XmlDocument();
 						xmlDoc.LoadXml("<?xml version='1.0'\tencoding='utf-8'?><Glob sy='root' value='简体中文,0.86版'></Glob>");
 						xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+
-							neb.ToString()+".xml");
+							entryCount.ToString()+".xml");
 					}	
 					this.Close();
 
@@ -1200,10 +1198,10 @@ namespace Privetor
 
 		private void Belong_Load(object sender, System.EventArgs e)
 		{
-			// Timett must be set by SEEFile or FindFile before the form loads, because this line
+			// loadedDate must be set by SEEFile or FindFile before the form loads, because this line
 			// sits outside the try. Mono's picker parses Text only in its own format, so the date
-			// is parsed here; an empty Timett gives today, as an empty Text does.
-			text_date.Value=Timett==""?DateTime.Now:DateTime.Parse(Timett);
+			// is parsed here; an empty loadedDate gives today, as an empty Text does.
+			text_date.Value=loadedDate==""?DateTime.Now:DateTime.Parse(loadedDate);
 			// 对话框载入后才开始看它是否已隐藏；之前（如询问是否注册时）它尚未显示
 			timer1.Enabled=true;
 			try

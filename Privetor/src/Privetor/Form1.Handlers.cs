@@ -59,61 +59,58 @@ namespace Privetor
 			// Drops the seconds by cutting at the last colon of the culture-formatted time. For
 			// example, "2005-3-7 14:05:09" becomes "2005-3-7 14:05".
 			string time=fs.LastWriteTime.ToString().Substring(0,fs.LastWriteTime.ToString().LastIndexOf(":"));
-            string thetime=fs.LastWriteTime.DayOfWeek.ToString().ToUpper();
-			string weekofYear="";
+            string weekday=fs.LastWriteTime.DayOfWeek.ToString().ToUpper();
 			// Week-of-year counts weeks as ending on Saturday. The day number is pushed forward to
 			// the coming Saturday, then divided by 7 and rounded up.
-			int Past = fs.LastWriteTime.DayOfYear;
+			int week = fs.LastWriteTime.DayOfYear;
 			// The day name is compared in upper case, which works because DayOfWeek.ToString()
 			// always gives the English enum names.
-			if(thetime == "SATURDAY")
+			if(weekday == "SATURDAY")
 			{
-				Past = Past;
 				time = time +" 星期六";
 			}
-			if(thetime == "SUNDAY")
+			if(weekday == "SUNDAY")
 			{
-				Past = Past +6;
+				week = week +6;
 				time = time +" 星期日";
 			}
-			if(thetime == "MONDAY")
+			if(weekday == "MONDAY")
 			{
-				Past = Past +5;
+				week = week +5;
 				time = time +" 星期一";
 			}
-			if(thetime == "TUESDAY")
+			if(weekday == "TUESDAY")
 			{
-				Past = Past +4;
+				week = week +4;
 				time = time +" 星期二";
 			}
-			if(thetime == "WEDNESDAY")
+			if(weekday == "WEDNESDAY")
 			{
-				Past = Past +3;
+				week = week +3;
 				time = time +" 星期三";
 			}
-			if(thetime == "THURSDAY")
+			if(weekday == "THURSDAY")
 			{
-				Past = Past +2;
+				week = week +2;
 				time = time +" 星期四";
 			}
-			if(thetime == "FRIDAY")
+			if(weekday == "FRIDAY")
 			{
-				Past = Past +1;
+				week = week +1;
 				time = time +" 星期五";
 			}
 			// Ceiling division by 7. For example, a Wednesday with DayOfYear 10 becomes 13, and
 			// 13/7 rounds up to week 2. A Saturday with DayOfYear 14 stays 14 and gives week 2.
-			if(Past%7==0)
+			if(week%7==0)
 			{
-				Past = (Past-Past%7)/7;
+				week = (week-week%7)/7;
 			}
 			else
 			{
-				Past = (Past-Past%7)/7+1;
+				week = (week-week%7)/7+1;
 			}
-			weekofYear=Past.ToString();
 			xe.SetAttribute("Time",time);	
-			xe.SetAttribute("WeekOfYear",weekofYear);
+			xe.SetAttribute("WeekOfYear",week.ToString());
 			xe.SetAttribute("Size",fs.Length.ToString());
 			// These descriptive values come from form fields, so they must be set before scanning.
 			// Every file in one scan gets the same values.
@@ -126,7 +123,7 @@ namespace Privetor
 			xe.SetAttribute("Tag",Tager);
 			// The text attribute may be empty. Only .TXT and .DOC are read; every other type, and
 			// any read failure, gives "".
-			xe.SetAttribute("Txt",REAding(fs));
+			xe.SetAttribute("Txt",ReadText(fs));
 			xe.SetAttribute("CodeNu","0001");
 			xe.SetAttribute("Edit","True");
 			xn.AppendChild(xe);
@@ -135,7 +132,7 @@ namespace Privetor
 
 		}
 		//文档内的文字
-		private String REAding(System.IO.FileSystemInfo fs)
+		private String ReadText(System.IO.FileSystemInfo fs)
 		{
 			string NOai="";
 			try
@@ -146,7 +143,7 @@ namespace Privetor
 						NOai=Readtxt.GetTxt(fs.FullName);
 						break;
 					case ".DOC":
-						NOai=ReadDoc.ReaDing(fs.FullName);
+						NOai=ReadDoc.GetTxt(fs.FullName);
 						break;
 					case ".XLS":
 						break;
@@ -605,7 +602,7 @@ POT_Y=0;
 		private void menuItem22_Click(object sender, System.EventArgs e)
 		{
 			Belong BEbug = new Belong();
-				BEbug.AlFi = NowFile;
+				BEbug.DataFileCount = NowFile;
 				BEbug.FindFile(Patt);
 				BEbug.ShowDialog();
 		}

@@ -380,7 +380,7 @@ namespace Privetor
 			{
 				string strpath =e.Link.LinkData as string;
                 Belong frm = new Belong();
-                frm.AlFi = NowFile;
+                frm.DataFileCount = NowFile;
                 frm.FindFile(strpath);
                 frm.ShowDialog();
 			}

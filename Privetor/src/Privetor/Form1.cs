@@ -73,11 +73,11 @@ namespace Privetor
 			{
 				Belong Dspan =new Belong();
 				Dspan.SEEFile(args[0]);
-				// The outcome of bk() and pu() decides whether the dialog is shown. In the else
+				// The outcome of IsUnregistered() and CanEdit() decides whether the dialog is shown. In the else
 				// branch the dialog is always shown.
-				if(Dspan.bk())
+				if(Dspan.IsUnregistered())
 				{
-					if(!Dspan.pu())
+					if(!Dspan.CanEdit())
 					{
 						Dspan.ShowDialog() ;
 						Dspan.Close();

@@ -92,7 +92,7 @@ namespace Privetor
 				}
 				else if(fs.Extension.ToUpper()==".DOC")
 				{
-					Txt=ReadDoc.ReaDing(fs.FullName);
+					Txt=ReadDoc.GetTxt(fs.FullName);
 				}
 			}
 			catch
