@@ -29,7 +29,7 @@ namespace Privetor
             // The DayOfWeek enum names stay English whatever the UI culture, and the invariant
             // upper-casing keeps "FRIDAY" whole under a Turkish culture, so these comparisons
             // match on any locale.
-            string IsOfTime = System.DateTime.Now.DayOfWeek.ToString().ToUpperInvariant();
+            string weekday = System.DateTime.Now.DayOfWeek.ToString().ToUpperInvariant();
 
             // The checks go from coarsest to finest: year, then month, then day. Each one returns
             // early, so the month checks only see dates in the current year and the day checks
@@ -40,7 +40,7 @@ namespace Privetor
                 WeekOfTime = System.DateTime.Now.Year - 1;
                 // The second element is a fixed group prefix with a number appended by plain
                 // string concatenation, and nothing separates the two. With Now.Year at 2024, this
-                // gives "P/1012023" for any year 2022 or earlier.
+                // gives "P/1002023" for any year 2022 or earlier.
                 Todays[1] = "P/100" + WeekOfTime;
                 return Todays;
             }
@@ -100,7 +100,7 @@ namespace Privetor
             // Sunday is treated as the first day of the week, so N is the count of days since
             // Sunday: 0 here, 1 on Monday, up to 6 on Saturday. Days before that Sunday, up to N+7
             // back, are "上周", and anything further back is "两周前".
-            if (IsOfTime == "SUNDAY")
+            if (weekday == "SUNDAY")
             {
                 if ((System.DateTime.Now.Day - Day) > 7)
                 {
@@ -129,7 +129,7 @@ namespace Privetor
                     return Todays;
                 }
             }
-            if (IsOfTime == "MONDAY")
+            if (weekday == "MONDAY")
             {
                 // Worked number for Monday the 15th: day 6 or earlier gives "两周前" with code
                 // "P/1047", days 7 to 13 give "上周" with "P/10514", the 14th gives "星期日", and the
@@ -163,7 +163,7 @@ namespace Privetor
                     return Todays;
                 }
             }
-            if (IsOfTime == "TUESDAY")
+            if (weekday == "TUESDAY")
             {
                 if ((System.DateTime.Now.Day - Day) > 9)
                 {
@@ -201,7 +201,7 @@ namespace Privetor
                     return Todays;
                 }
             }
-            if (IsOfTime == "WEDNESDAY")
+            if (weekday == "WEDNESDAY")
             {
                 if ((System.DateTime.Now.Day - Day) > 10)
                 {
@@ -246,7 +246,7 @@ namespace Privetor
                     return Todays;
                 }
             }
-            if (IsOfTime == "THURSDAY")
+            if (weekday == "THURSDAY")
             {
                 if ((System.DateTime.Now.Day - Day) > 11)
                 {
@@ -298,7 +298,7 @@ namespace Privetor
                     return Todays;
                 }
             }
-            if (IsOfTime == "FRIDAY")
+            if (weekday == "FRIDAY")
             {
                 if ((System.DateTime.Now.Day - Day) > 12)
                 {
@@ -357,7 +357,7 @@ namespace Privetor
                     return Todays;
                 }
             }
-            if (IsOfTime == "SATURDAY")
+            if (weekday == "SATURDAY")
             {
                 if ((System.DateTime.Now.Day - Day) > 13)
                 {

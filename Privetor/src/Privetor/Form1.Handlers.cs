@@ -28,17 +28,17 @@ namespace Privetor
 			//得到文件所在的目录
 
 			String folderPath=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-			String FolderNAme="";
+			String folderName="";
 
 			// For a bare root such as "C:" there is no further separator, so the whole path is
 			// used as the folder name.
 			if(folderPath.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
 			{
-				FolderNAme=folderPath;
+				folderName=folderPath;
 			}
 			else
 			{
-				FolderNAme=folderPath.Substring(folderPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
+				folderName=folderPath.Substring(folderPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 			}
 			//父目录的名字
 
@@ -49,7 +49,7 @@ namespace Privetor
 			xe.SetAttribute("Name",fs.Name);
 			xe.SetAttribute("Ip","ip");
 			xe.SetAttribute("Path",fs.FullName);
-			xe.SetAttribute("Folder",FolderNAme);
+			xe.SetAttribute("Folder",folderName);
 			xe.SetAttribute("UserName",UserName);
 			xe.SetAttribute("Year",fs.LastWriteTime.Year.ToString());
 			xe.SetAttribute("Month",fs.LastWriteTime.Month.ToString());
@@ -134,16 +134,16 @@ namespace Privetor
 		//文档内的文字
 		private String ReadText(System.IO.FileSystemInfo fs)
 		{
-			string NOai="";
+			string text="";
 			try
 			{
 				switch(fs.Extension.ToUpper())
 				{
 					case ".TXT":
-						NOai=Readtxt.GetTxt(fs.FullName);
+						text=Readtxt.GetTxt(fs.FullName);
 						break;
 					case ".DOC":
-						NOai=ReadDoc.GetTxt(fs.FullName);
+						text=ReadDoc.GetTxt(fs.FullName);
 						break;
 					case ".XLS":
 						break;
@@ -164,7 +164,7 @@ namespace Privetor
 			}
 			catch
 			{}
-			return NOai;
+			return text;
 		}
 		//在树状列表中查询
 		private void tree_list_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -179,7 +179,7 @@ namespace Privetor
 			}
 				// This may be null when the press is on empty space. MouseUp checks for that
 				// before toggling.
-				TagleNode = tree_list.GetNodeAt(e.X, e.Y);
+				ToggleNode = tree_list.GetNodeAt(e.X, e.Y);
 
 		}
 
@@ -192,9 +192,9 @@ namespace Privetor
 
 			if(e.Button.ToString().ToUpper() == "LEFT")
 			{
-				if(TagleNode!=null)
+				if(ToggleNode!=null)
 				{
-					TagleNode.Toggle();
+					ToggleNode.Toggle();
 				}
 				TreeNode ns = tree_list.GetNodeAt(e.X,e.Y);
 				if(ns==null)
@@ -211,12 +211,12 @@ namespace Privetor
 
 				MIddleSRr=NowFile.ToString()+"A0B0";
 				NUM_LAB.Text = "共有"+SC.AllNode.ToString()+"个文档";
-				// All keys are reset before PK. PK only fills the keys it finds on the path, so
+				// All keys are reset before FillKeys. FillKeys only fills the keys it finds on the path, so
 				// values from an earlier search must not carry over.
-				SC.CounTingNOde=0;
+				SC.MatchCount=0;
 				SC.Key_Folder="";
 				SC.Key_File="";
-				SC.Key_Auther="";
+				SC.Key_Author="";
 				SC.Key_Year="";
 				SC.Key_Month="";
 				SC.Key_WeekDay="";
@@ -228,13 +228,13 @@ namespace Privetor
 				SC.Key_Content="";
 				SC.Key_Date="";
 				SC.NowFile = NowFile;
-				SC.ReadDataPather=ReadDataPath;
+				SC.ReadDataPath=ReadDataPath;
 
 POT_Y=0;
 
 
-				// PK walks from the clicked node up to the root, filling one key per ancestor.
-				PK(ns,SC);
+				// FillKeys walks from the clicked node up to the root, filling one key per ancestor.
+				FillKeys(ns,SC);
 				// The company path is prefixed with MyCompany only after the whole chain is built,
 				// so the prefix appears once.
 				if(SC.Key_Company!="")
@@ -252,7 +252,7 @@ POT_Y=0;
 		
 	
 		//关于查询的一些条件
-		private void PK(TreeNode TNK,Searching SC)
+		private void FillKeys(TreeNode TNK,Searching SC)
 		{
 			if(TNK.Tag.ToString().Trim().Substring(2,3).ToUpper() == "FOL")
 			{
@@ -278,7 +278,7 @@ POT_Y=0;
 			{
 				// Author tags carry one extra character after the key, so their value starts at
 				// offset 6, not 5.
-				SC.Key_Auther = TNK.Tag.ToString().Trim().Substring(6).ToUpper();
+				SC.Key_Author = TNK.Tag.ToString().Trim().Substring(6).ToUpper();
 			}
 			else if(TNK.Tag.ToString().Trim().Substring(2,3).ToUpper() == "TAG")
 			{
@@ -336,7 +336,7 @@ POT_Y=0;
 			{
 				return;
 			}
-			PK(TNK.Parent,SC);
+			FillKeys(TNK.Parent,SC);
 		}
 
 		private void groupBox4_Enter(object sender, System.EventArgs e)
@@ -361,10 +361,10 @@ POT_Y=0;
 				groupBox3.Top=groupBox1.Bottom - 8;
 				groupBox3.SendToBack();
 				// The local and archive libraries differ only in ReadDataPath and the Disk flag.
-				// DO() rebuilds the tree from the new path.
+				// RebuildTree() rebuilds the tree from the new path.
 				ReadDataPath = ExchangePath+"\\Data\\DataXml";
 				Disk=true;
-				DO();
+				RebuildTree();
 			}
 			else
 			{
@@ -375,7 +375,7 @@ POT_Y=0;
 				label1.ImageIndex=1;
 				ReadDataPath = System.Windows.Forms.Application.StartupPath+"\\SearDat\\DataXml";
 				Disk=false;
-				DO();
+				RebuildTree();
 			}
 
 		}
@@ -391,7 +391,7 @@ POT_Y=0;
 				label1.ImageIndex=1;
 				ReadDataPath = System.Windows.Forms.Application.StartupPath+"\\SearDat\\DataXml";
 				Disk=false;
-				DO();
+				RebuildTree();
 			}
 			else
 			{
@@ -402,7 +402,7 @@ POT_Y=0;
 				groupBox3.SendToBack();
 				ReadDataPath = ExchangePath+"\\Data\\DataXml";
 				Disk=true;
-				DO();
+				RebuildTree();
 			}
 			
 		}
@@ -441,7 +441,7 @@ POT_Y=0;
 		//鼠标移动到此链接上
 		private void linkLabel1_MouseEnter(object sender, System.EventArgs e)
 		{
-			((System.Windows.Forms.Label)linkLabel1).ImageIndex=1;
+			linkLabel1.ImageIndex=1;
 		}
 		//鼠标离开
 		private void linkLabel1_MouseLeave(object sender, System.EventArgs e)
@@ -564,7 +564,7 @@ POT_Y=0;
 				this.menuItem23.Enabled = true;
 				this.menuItem71.Enabled = false;
 				LinkLabel fnkLa =(System.Windows.Forms.LinkLabel)this.Menu_File.SourceControl ;
-				Patt = fnkLa.Links[0].LinkData.ToString();
+				MenuFilePath = fnkLa.Links[0].LinkData.ToString();
 				if(fnkLa.Tag.ToString().Trim() == "2")
 				{
 						menuItem19.Enabled = true;
@@ -603,7 +603,7 @@ POT_Y=0;
 		{
 			Belong BEbug = new Belong();
 				BEbug.DataFileCount = NowFile;
-				BEbug.FindFile(Patt);
+				BEbug.FindFile(MenuFilePath);
 				BEbug.ShowDialog();
 		}
 
@@ -635,7 +635,7 @@ POT_Y=0;
 				this.menuItem68.Enabled=true;
 				// Once an archive disc is loaded, loading another is disabled.
 				menuItem2.Enabled=false;
-				DO();
+				RebuildTree();
 			}
 			catch
 			{
@@ -657,7 +657,7 @@ POT_Y=0;
 				NowFile = 1;
 			}
 			this.menuItem68.Enabled=false;
-			DO();
+			RebuildTree();
 		}
 
 		private void menuItem31_Click(object sender, System.EventArgs e)
@@ -686,7 +686,7 @@ POT_Y=0;
 			}
 		}
 
-		private bool Find_BV(DirectoryInfo dirinfo)
+		private bool IsScannable(DirectoryInfo dirinfo)
 		{
 			if(!dirinfo.Exists)
 			{
@@ -763,7 +763,7 @@ POT_Y=0;
 			RDF_W.Name=FI.Name;
 			RDF_W.userName=UserName;
 			RDF_W.Path = FI.FullName;
-			Thread WEi = new Thread(new ThreadStart(RDF_W.DO));
+			Thread WEi = new Thread(new ThreadStart(RDF_W.Run));
 			WEi.Start();
 
 		}
@@ -828,7 +828,7 @@ POT_Y=0;
 			}
 		}
 
-		private void Sort_addNOdes()
+		private void Sort_addNodes()
 		{}
 
 		private void menuItem33_Click(object sender, System.EventArgs e)

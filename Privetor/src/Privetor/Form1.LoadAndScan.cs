@@ -35,15 +35,14 @@ namespace Privetor
             // next-page link.
             if (MG.Count > 0)
             {
-                Form1.ResultNode RG = new ResultNode();
-                RG = (Form1.ResultNode)MG.Dequeue();
+                Form1.ResultNode RG = (Form1.ResultNode)MG.Dequeue();
                 string[] RE_m = RG.RE;
 
-                // PI counts down the NODE rows still allowed on this page; a non-numeric field 9
+                // RowsLeft counts down the NODE rows still allowed on this page; a non-numeric field 9
                 // throws here.
-                PI = int.Parse(RE_m[9]);
-                r10 = RE_m[10];
-                r0 = RE_m[0];
+                RowsLeft = int.Parse(RE_m[9]);
+                PageEnd = RE_m[10];
+                NextPageTag = RE_m[0];
                 // If no results are queued yet, the page request has already been dequeued and
                 // will not be retried on later ticks.
                 if (TResult.Count > 0)
@@ -56,8 +55,7 @@ namespace Privetor
                     do
                     {
                         //根据跟踪变量进行不同的执行动作
-                        Form1.ResultNode RE = new ResultNode();
-                        RE = (Form1.ResultNode)TResult.Dequeue();
+                        Form1.ResultNode RE = (Form1.ResultNode)TResult.Dequeue();
 
                         string[] RE_1 = RE.RE;
                         // The blue panel is resized on every message so it follows the current
@@ -141,10 +139,10 @@ namespace Privetor
                         else if (RE_1[10].ToUpper() == "NODE")
                         {
                             PopulateList(RE_1);
-                            PI = PI - 1;
+                            RowsLeft = RowsLeft - 1;
                             // Once the page quota is reached the loop stops, leaving later
                             // messages in TResult for the next page request.
-                            if (PI == 0)
+                            if (RowsLeft == 0)
                             {
                                 break;
                             }
@@ -154,14 +152,14 @@ namespace Privetor
 
                     // The page's own status from MG is applied after the loop, so the paging links
                     // match the request even when the loop stopped early on the quota.
-                    if (r10.ToUpper() == "ENDED")
+                    if (PageEnd.ToUpper() == "ENDED")
                     {
                         star.Visible = true;
                         star.Location = new Point(-10, -10);
                         Next_Link.Visible = true;
                         Next_Link.Location = new Point(244, 43 + POT_Y + 30);
-                        // r0 is field 0 of the page request, not of the last message handled.
-                        Next_Link.Tag = r0;
+                        // NextPageTag is field 0 of the page request, not of the last message handled.
+                        Next_Link.Tag = NextPageTag;
                         pre_Link.Location = new Point(174, 43 + POT_Y + 30);
                         panel_Blue.Location = new Point(2, 43 + POT_Y + 80);
                         L_2008.Location = new Point(204, 43 + POT_Y + 120);
@@ -175,7 +173,7 @@ namespace Privetor
                         listInfoView.Visible = true;
                         whitpannel.Visible = false;
                     }
-                    else if (r10.ToUpper() == "OVER")
+                    else if (PageEnd.ToUpper() == "OVER")
                     {
                         star.Visible = true;
                         star.Location = new Point(-10, -10);
@@ -301,7 +299,7 @@ namespace Privetor
                 #endregion
 
                 #region 背景图片
-                // The splash form stays open until OF2 is cleared at the end of loading.
+                // The splash form stays open until Loading is cleared at the end of loading.
                 picd = new shour();
                 picd.Show();
                 #endregion
@@ -825,15 +823,15 @@ namespace Privetor
                 // strTime gets the same "> " prefix used by breadcrumb entries.
                 strTime = "> " + strTime;
                 this.statusBarPanel1.Text = strBotton;
-                DO();
-                // Both background threads start after DO() and after the layout is final.
+                RebuildTree();
+                // Both background threads start after RebuildTree() and after the layout is final.
                 Thread download = new Thread(new ThreadStart(Downloadflash));
                 download.Start();
 
                 Thread RenewInfo = new Thread(new ThreadStart(DownloadRenew));
                 RenewInfo.Start();
 
-                picd.OF2 = false;
+                picd.Loading = false;
 
 
                 // The introduction window is shown on every start until zhishi.xml exists.
@@ -889,13 +887,13 @@ namespace Privetor
         private XmlDocument DoSearching(XmlDocument xml, System.IO.DirectoryInfo dirinfo)
         {
             #region
-            // Missing directories, those Find_BV rejects, and folders named RECYCLED are skipped
+            // Missing directories, those IsScannable rejects, and folders named RECYCLED are skipped
             // together with everything under them.
             if (dirinfo.Exists == false)
             {
                 return xml;
             }
-            if (Find_BV(dirinfo) == false)
+            if (IsScannable(dirinfo) == false)
             {
                 return xml;
             }
@@ -904,7 +902,7 @@ namespace Privetor
                 return xml;
             }
             // This reads the whole directory at once. A folder that may not be listed was already
-            // rejected by Find_BV, so it is skipped like the others above.
+            // rejected by IsScannable, so it is skipped like the others above.
             System.IO.FileSystemInfo[] infoArray = dirinfo.GetFileSystemInfos();
             for (int i = 0; i < infoArray.Length; ++i)
             {

@@ -422,7 +422,7 @@ namespace Privetor
 			byte[] s = ascii.GetBytes(inputString) ;
 			for (int i = 0 ;i < s.Length ;i ++)
 			{
-				if((int)s[i] == 63)
+				if(s[i] == 63)
 				{
 					tempLen += 2;
 				}
@@ -473,7 +473,7 @@ namespace Privetor
 			byte[] s = ascii.GetBytes(inputString) ;
 			for (int i = 0 ;i < s.Length ;i ++)
 			{
-				if((int)s[i] == 63)
+				if(s[i] == 63)
 				{
 					tempLen += 2;
 				}

@@ -61,17 +61,17 @@ namespace Privetor
 		private string Language="Chinese";
 		private string Address="anto";
 		private string Tager="其他(标签)";
-		private TreeNode TagleNode;
+		private TreeNode ToggleNode;
 		/// <summary>
 		/// 检索线程送来的结果与每页的请求，由 Timer_Track 取出
 		/// </summary>
 		public static Queue TResult=Queue.Synchronized(new Queue());
 		public static Queue MG=Queue.Synchronized(new Queue());
 		private bool Result_Can=true;
-		private int PI=0;
-		private string r10="";
-		private string r0="";
-		private string Patt="";
+		private int RowsLeft=0;
+		private string PageEnd="";
+		private string NextPageTag="";
+		private string MenuFilePath="";
 		private string MIddleSRr="";
 		#endregion
 
@@ -121,7 +121,7 @@ namespace Privetor
 		/// <summary>
 		/// 按 pass_ 的次序重建当前文档库的树，每一种分类是一层
 		/// </summary>
-		private void DO()
+		private void RebuildTree()
 		{
 			string[] Codes={"AUH","YEA","MON","DAT","WEE","FOL","OFI","CON","TAG","TOD","FIL"};
 			int[] Pass={pass_auth,pass_year,pass_month,pass_date,pass_weekday,pass_folder,pass_company,pass_content,pass_tag,pass_today,pass_file};
@@ -323,7 +323,7 @@ namespace Privetor
 			statusBarPanel1.Text=strBotton;
 			if(btn_time.Pushed)
 			{
-				DO();
+				RebuildTree();
 			}
 		}
 		#endregion

@@ -115,7 +115,7 @@ namespace Privetor
 		/// Handles every toolbar click. Each grouping has a pass_ field holding its 1-based
 		/// position in the active grouping order, or 0 while it is switched off. strBotton holds
 		/// the same order as text, one "&gt; name" segment per active grouping, and both must be
-		/// updated together before DO() rebuilds the tree.
+		/// updated together before RebuildTree() rebuilds the tree.
 		/// </summary>
 		private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 		{
@@ -266,7 +266,7 @@ namespace Privetor
 				// The status bar shows the same text that was just built, so it always mirrors the
 				// current order of active groupings.
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("部门")==0)
 			{
@@ -375,7 +375,7 @@ namespace Privetor
 					this.pass_company=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("内容")==0)
 			{
@@ -481,7 +481,7 @@ namespace Privetor
 					this.pass_content=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("今天")==0)
 			{
@@ -587,7 +587,7 @@ namespace Privetor
 					this.pass_today=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("文件夹")==0)
 			{
@@ -693,7 +693,7 @@ namespace Privetor
 					this.pass_folder=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("标签")==0)
 			{
@@ -795,7 +795,7 @@ namespace Privetor
 					this.pass_tag=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("文件类型")==0)
 			{
@@ -893,7 +893,7 @@ namespace Privetor
 					this.pass_file=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("年度")==0)
 			{
@@ -999,7 +999,7 @@ namespace Privetor
 					this.pass_year=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("月度")==0)
 			{
@@ -1105,7 +1105,7 @@ namespace Privetor
 					this.pass_month=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("日历")==0)
 			{
@@ -1211,7 +1211,7 @@ namespace Privetor
 					this.pass_date=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("周历")==0)
 			{
@@ -1317,7 +1317,7 @@ namespace Privetor
 					this.pass_weekday=0;
 				}
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 			else if(e.Button.Text.Trim().CompareTo("日期")==0)
 			{
@@ -1548,7 +1548,7 @@ namespace Privetor
 				// The date branch, like every other branch, refreshes the status bar and rebuilds
 				// the tree after its fields are updated.
 				this.statusBarPanel1.Text=this.strBotton;
-				this.DO();
+				this.RebuildTree();
 			}
 		}
 		#endregion 方法

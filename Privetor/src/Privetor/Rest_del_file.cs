@@ -26,7 +26,7 @@ namespace Privetor
 		public string userName="";
 		public string Path="";
 
-		public void DO()
+		public void Run()
 		{
 			if(BE!="ReADD")
 			{

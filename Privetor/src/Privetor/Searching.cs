@@ -18,10 +18,10 @@ namespace Privetor
 		public int BeginNode=0;
 		public int NowFile=1;
 		public int AllNode=0;
-		public int CounTingNOde=0;
+		public int MatchCount=0;
 		public string Key_Folder="";
 		public string Key_File="";
-		public string Key_Auther="";
+		public string Key_Author="";
 		public string Key_Year="";
 		public string Key_Month="";
 		public string Key_WeekDay="";
@@ -35,18 +35,18 @@ namespace Privetor
 		/// <summary>
 		/// 文档库的分卷路径，后接分卷号与 ".xml"
 		/// </summary>
-		public string ReadDataPather="";
+		public string ReadDataPath="";
 
 		public void Print_List()
 		{
 			int Rows=0;
 			int Next=-1;
-			CounTingNOde=0;
+			MatchCount=0;
 			Send(BeginNode==0?"START":"BEGIN","");
 			XmlDocument xmlDoc=new XmlDocument();
-			for(int n=1;Next==-1&&System.IO.File.Exists(ReadDataPather+n.ToString()+".xml");n++)
+			for(int n=1;Next==-1&&System.IO.File.Exists(ReadDataPath+n.ToString()+".xml");n++)
 			{
-				xmlDoc.Load(ReadDataPather+n.ToString()+".xml");
+				xmlDoc.Load(ReadDataPath+n.ToString()+".xml");
 				foreach(XmlNode xn in xmlDoc.ChildNodes.Item(1).ChildNodes)
 				{
 					XmlElement xe=(XmlElement)xn;
@@ -54,8 +54,8 @@ namespace Privetor
 					{
 						continue;
 					}
-					CounTingNOde++;
-					if(CounTingNOde<=BeginNode)
+					MatchCount++;
+					if(MatchCount<=BeginNode)
 					{
 						continue;
 					}
@@ -105,7 +105,7 @@ namespace Privetor
 				return false;
 			}
 			return Same(Key_Folder,xe.GetAttribute("Folder"))&&Same(Key_File,xe.GetAttribute("Kind"))
-				&&Same(Key_Auther,xe.GetAttribute("UserName"))&&Same(Key_Year,xe.GetAttribute("Year"))
+				&&Same(Key_Author,xe.GetAttribute("UserName"))&&Same(Key_Year,xe.GetAttribute("Year"))
 				&&Same(Key_Month,xe.GetAttribute("Month"))&&Same(Key_WeekDay,xe.GetAttribute("WeekDay"))
 				&&Same(Key_Hour,xe.GetAttribute("Hour"))&&Same(Key_Date,xe.GetAttribute("Day"))
 				&&Below(Key_Tag,xe.GetAttribute("Tag"))&&Below(Key_Company,xe.GetAttribute("Office"))

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Privetor
 {
 	/// <summary>
-	/// 启动画面：主窗体加载期间显示，OF2 置为 false 后由计时器关闭。
+	/// 启动画面：主窗体加载期间显示，Loading 置为 false 后由计时器关闭。
 	/// </summary>
 	public class shour : System.Windows.Forms.Form
 	{
@@ -17,7 +17,7 @@ namespace Privetor
 		/// <summary>
 		/// 主窗体加载完成后置为 false，计时器随即关闭本窗体。
 		/// </summary>
-		public bool OF2=true;
+		public bool Loading=true;
 		private System.ComponentModel.IContainer components;
 
 		public shour()
@@ -125,7 +125,7 @@ namespace Privetor
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 			// 主窗体加载完毕，关闭启动画面
-			if(OF2==false)
+			if(Loading==false)
 			{
 				timer1.Enabled=false;
 				this.Close();
