@@ -59,6 +59,8 @@ namespace Privetor.Tests
 			Ui.Run(() =>
 			{
 				Form1 f=TreeTests.Open();
+				// 土耳其语的区域设置下，星期五照样写入
+				Thread.CurrentThread.CurrentCulture=new CultureInfo("tr-TR");
 				TreeTests.ChooseFolder(f,Path.Combine(Ui.Dir,"Docs"));
 				Ui.Call(f,"menuItem10_Click",null,null);
 			});
@@ -69,6 +71,7 @@ namespace Privetor.Tests
 		{
 			Lib.Ready(0,"FILE");
 			File.WriteAllText(Docs("a.txt"),"文本内容");
+			File.SetLastWriteTime(Docs("a.txt"),new DateTime(2025,7,11,10,0,0));
 			DocFile.Write(Docs("sub/b.doc"),"Word text");
 			File.WriteAllText(Docs("tools/c.txt"),"不收");
 			File.WriteAllText(Docs("tools/setup.exe"),"");
@@ -83,6 +86,7 @@ namespace Privetor.Tests
 			Assert.Equal("Docs",txt.GetAttribute("Folder"));
 			Assert.Equal("张三",txt.GetAttribute("UserName"));
 			Assert.Equal("公司/办公室",txt.GetAttribute("Office"));
+			Assert.EndsWith(" 星期五",txt.GetAttribute("Time"));
 			Assert.Contains("Word text",entries[Docs("sub/b.doc")].GetAttribute("Txt"));
 			Assert.Equal("sub",entries[Docs("sub/b.doc")].GetAttribute("Folder"));
 		}

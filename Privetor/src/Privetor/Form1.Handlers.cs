@@ -59,12 +59,13 @@ namespace Privetor
 			// Drops the seconds by cutting at the last colon of the culture-formatted time. For
 			// example, "2005-3-7 14:05:09" becomes "2005-3-7 14:05".
 			string time=fs.LastWriteTime.ToString().Substring(0,fs.LastWriteTime.ToString().LastIndexOf(":"));
-            string weekday=fs.LastWriteTime.DayOfWeek.ToString().ToUpper();
+            string weekday=fs.LastWriteTime.DayOfWeek.ToString().ToUpperInvariant();
 			// Week-of-year counts weeks as ending on Saturday. The day number is pushed forward to
 			// the coming Saturday, then divided by 7 and rounded up.
 			int week = fs.LastWriteTime.DayOfYear;
 			// The day name is compared in upper case, which works because DayOfWeek.ToString()
-			// always gives the English enum names.
+			// always gives the English enum names, and the invariant upper-casing keeps "FRIDAY"
+			// whole under a Turkish culture.
 			if(weekday == "SATURDAY")
 			{
 				time = time +" 星期六";
