@@ -821,14 +821,14 @@ namespace Privetor
 			return nn;
 		}
 		//读文档属性，存储备用 通用
-		private	XmlDocument Readfile(XmlDocument xmlDoc,FileInfo fs)
+		private	XmlDocument AddEntry(XmlDocument xmlDoc,FileInfo fs)
 		{
 			XmlNode Glob;
 			Glob=xmlDoc.SelectSingleNode("Glob");//打开根节点 
-			// Folder is the last part of the parent path, e.g. C:\a\b.doc gives "a". A file in a
+			// Folder is the last part of the parent folderPath, e.g. C:\a\b.doc gives "a". A file in a
 			// drive root gives "C:".
-			string path=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-			string Fls="";
+			string folderPath=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+			string folderName="";
 			// CTD is the last write time as yyyyMMddHHmmss, with parts under 10 padded to two
 			// digits, then the byte length, then the upper-case extension, e.g. month 3 becomes
 			// "03" and a 1234-byte .doc ends in "1234.DOC".
@@ -840,24 +840,24 @@ namespace Privetor
 			if(fs.LastWriteTime.Second<10) nkVal+="0"+fs.LastWriteTime.Second.ToString();else nkVal+=fs.LastWriteTime.Second.ToString();
 			nkVal+=fs.Length.ToString()+fs.Extension.ToUpper();
 			
-			if(path.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
-				Fls=path;
+			if(folderPath.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
+				folderName=folderPath;
 			else
-				Fls=path.Substring(path.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
+				folderName=folderPath.Substring(folderPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 			XmlElement root=xmlDoc.CreateElement("File");//创建节点元素
 			// With no '.' in the name, LastIndexOf gives -1 and Kind becomes the whole name.
 			root.SetAttribute("Kind",fs.Name.Substring(fs.Name.LastIndexOf(".")+1));
 			root.SetAttribute("Name",text_Title.Text);
 			root.SetAttribute("Ip","ip");			
 			root.SetAttribute("Path",fs.FullName);
-			root.SetAttribute("Folder",Fls);//文件属性
+			root.SetAttribute("Folder",folderName);//文件属性
 			root.SetAttribute("UserName",text_AUTH.Text);
 			root.SetAttribute("Year",text_date.Value.Year.ToString());
 			root.SetAttribute("Month",text_date.Value.Month.ToString());
 			root.SetAttribute("Day",text_date.Value.Day.ToString());
 			root.SetAttribute("WeekDay",text_date.Value.DayOfWeek.ToString());
 			root.SetAttribute("Hour",fs.LastWriteTime.Hour.ToString());
-			string ltime=text_date.Value.ToShortDateString();
+			string timeText=text_date.Value.ToShortDateString();
 			string weekday=text_date.Value.DayOfWeek.ToString().ToUpperInvariant();
 			// Week of year: the day of the year is pushed forward to that week's Saturday, then
 			// divided by 7 and rounded up. For example, day 10 on a Wednesday gives 10+3=13, which
@@ -865,37 +865,37 @@ namespace Privetor
 			int   week=text_date.Value.DayOfYear;
 			if(weekday=="SATURDAY")
 			{
-				ltime+=" 星期六";
+				timeText+=" 星期六";
 			}
 			if(weekday=="SUNDAY")
 			{
 				week=week+6;
-				ltime+=" 星期日";
+				timeText+=" 星期日";
 			}
 			if(weekday=="MONDAY")
 			{
 				week=week+5;
-				ltime+=" 星期一";
+				timeText+=" 星期一";
 			}
 			if(weekday=="TUESDAY")
 			{
 				week=week+4;
-				ltime+=" 星期二";
+				timeText+=" 星期二";
 			}
 			if(weekday=="WEDNESDAY")
 			{
 				week=week+3;
-				ltime+=" 星期三";
+				timeText+=" 星期三";
 			}
 			if(weekday=="THURSDAY")
 			{
 				week=week+2;
-				ltime+=" 星期四";
+				timeText+=" 星期四";
 			}
 			if(weekday=="FRIDAY")
 			{
 				week=week+1;
-				ltime+=" 星期五";
+				timeText+=" 星期五";
 			}
 			// Same as rounding week/7 up; week is at least 1, so the week is never 0.
 			if(week%7==0)
@@ -903,7 +903,7 @@ namespace Privetor
 			else
 				week=( week-week%7 )/7+1;
 			
-			root.SetAttribute("Time",ltime);
+			root.SetAttribute("Time",timeText);
 			root.SetAttribute("WeekOfYear",week.ToString());
 			root.SetAttribute("Size",fs.Length.ToString());
 			root.SetAttribute("Office",text_Company.Text+"/"+text_Office.Text);
@@ -1034,10 +1034,10 @@ namespace Privetor
 					XmlNode Fils;
 					Fils=xmlDots.ChildNodes[1];// Glob
 					int entryCount=xmlDots.ChildNodes[1].ChildNodes.Count;
-					// Readfile takes the title, author, date and other values from the controls,
+					// AddEntry takes the title, author, date and other values from the controls,
 					// so they must be filled before this call.
 					FileInfo fs=new FileInfo(filePath);
-					xmlDots=Readfile(xmlDots,fs);
+					xmlDots=AddEntry(xmlDots,fs);
 					xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+volume+".xml");
 					entryCount++;
 					// entryCount counts the entries after the append, so a data file that reaches 100

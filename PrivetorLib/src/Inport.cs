@@ -307,8 +307,8 @@ namespace Privetor
                             job.Sequence = this.LastJob;
                             job.SourcePath = xmlElement.GetAttribute("Path");
                             // Parts are joined without separators, the month and day with two digits
-                            // each, e.g. BackupFolder F:\ppo, BackupPrefix 0, date 2006/11/5, BackupSuffix 7, Kind doc
-                            // gives F:\ppo\0200611057.doc.
+                            // each, e.g. BackupFolder F:\ppo, BackupPrefix 0, date 2006/11/5,
+                            // BackupSuffix 7, Kind doc gives F:\ppo\0200611057.doc.
                             job.TargetPath = this.BackupFolder + "\\" + this.BackupPrefix + year + month.ToString("00") + day.ToString("00") + this.BackupSuffix + "." + xmlElement.GetAttribute("Kind");
                             Inport.CopyJobs.Add(job);
                         }

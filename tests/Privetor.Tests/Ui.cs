@@ -198,7 +198,7 @@ namespace Privetor.Tests
 		}
 
 		/// <summary>
-		/// 一个文档条目，属性如 Form1.Readfile 所写
+		/// 一个文档条目，属性如 Form1.AddEntry 所写
 		/// </summary>
 		internal static string Entry(string name,string kind,string user,DateTime date,string tag="其他(标签)",string office="公司/办公室",string conten="其他内容",string path=null)
 		{

@@ -7,8 +7,8 @@ namespace Privetor
 {
 	/// <summary>
 	/// Dialog for one file's catalogue entry. SEEFile or FindFile fill it from DataXml*.xml.
-	/// Confirm either rewrites the entry found (canEdit true) or appends a new one (canEdit false, set when
-	/// the user agrees to register).
+	/// Confirm either rewrites the entry found (canEdit true) or appends a new one (canEdit false,
+	/// set when the user agrees to register).
 	/// </summary>
 	public class Belong : System.Windows.Forms.Form
 	{
@@ -36,8 +36,8 @@ namespace Privetor
 		public int DataFileCount;
 		private System.Windows.Forms.DateTimePicker text_date;
 		/// <summary>
-		/// unregistered stays true until SEEFile finds an entry. canEdit turns false only when a new file is
-		/// accepted for registration. IsUnregistered and CanEdit report them.
+		/// unregistered stays true until SEEFile finds an entry. canEdit turns false only when a new
+		/// file is accepted for registration. IsUnregistered and CanEdit report them.
 		/// </summary>
 		private bool unregistered,canEdit;
 		private System.Windows.Forms.Timer timer1;
@@ -836,12 +836,12 @@ namespace Privetor
 		}
 
 
-		private XmlDocument Readfile(XmlDocument xmlDoc,System.IO.FileInfo fs)
+		private XmlDocument AddEntry(XmlDocument xmlDoc,System.IO.FileInfo fs)
 		{	
 			// Needs a root element named Glob. Otherwise root is null and AppendChild throws.
 			XmlNode root = xmlDoc.SelectSingleNode("Glob"); // 得到根节点
-			string sdf=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-			string path="";
+			string folderPath=fs.FullName.Substring(0,fs.FullName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+			string folderName="";
 			// CTD key: the last-write time as yyyyMMddHHmmss with each part zero-padded, then the
 			// byte length, then the upper-cased extension. A file written at 09:05:07 with 2048
 			// bytes and extension .doc ends in "0905072048.DOC".
@@ -890,23 +890,23 @@ namespace Privetor
 
 			// Folder is the name of the parent directory. For a file in a drive root it is the
 			// drive itself, such as "C:".
-			if(sdf.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
-				path=sdf;
+			if(folderPath.IndexOf(System.IO.Path.DirectorySeparatorChar)==-1)
+				folderName=folderPath;
 			else
-				path=sdf.Substring(sdf.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
+				folderName=folderPath.Substring(folderPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);
 			XmlElement Xdata=xmlDoc.CreateElement("File");
 			Xdata.SetAttribute("Kind",fs.Name.Substring(fs.Name.LastIndexOf(".")+1));
 			Xdata.SetAttribute("Name",text_Title.Text);
 			Xdata.SetAttribute("Ip","ip");
 			Xdata.SetAttribute("Path",fs.FullName);
-			Xdata.SetAttribute("Folder",path);
+			Xdata.SetAttribute("Folder",folderName);
 			Xdata.SetAttribute("UserName",text_AUTH.Text);
 			Xdata.SetAttribute("Year",text_date.Value.Year.ToString());
 			Xdata.SetAttribute("Month",text_date.Value.Month.ToString());
 			Xdata.SetAttribute("Day",text_date.Value.Day.ToString());
 			Xdata.SetAttribute("WeekDay",System.Convert.ToString(text_date.Value.DayOfWeek,null));
 			Xdata.SetAttribute("Hour",fs.LastWriteTime.Hour.ToString());
-			string ToDay=text_date.Value.ToShortDateString();
+			string timeText=text_date.Value.ToShortDateString();
 			string weekday=Convert.ToString(text_date.Value.DayOfWeek).ToUpperInvariant();
 			// Week number for weeks running Sunday to Saturday. The day of the year is moved
 			// forward to the Saturday ending its week, then divided by 7 and rounded up. Day 1 on
@@ -915,37 +915,37 @@ namespace Privetor
 			int week=(text_date.Value.DayOfYear); //得到年中日n
 			if(weekday=="SATURDAY")
 			{
-				ToDay=ToDay+" 星期六";
+				timeText=timeText+" 星期六";
 			}
 			if(weekday=="SUNDAY")
 			{
 				week=week+6;
-				ToDay=ToDay+" 星期日";
+				timeText=timeText+" 星期日";
 			}
 			if(weekday=="MONDAY")
 			{
 				week=week+5;
-				ToDay=ToDay+" 星期一";
+				timeText=timeText+" 星期一";
 			}
 			if(weekday=="TUESDAY")
 			{
 				week=week+4;
-				ToDay=ToDay+" 星期二";
+				timeText=timeText+" 星期二";
 			}
 			if(weekday=="WEDNESDAY")
 			{
 				week=week+3;
-				ToDay=ToDay+" 星期三";
+				timeText=timeText+" 星期三";
 			}
 			if(weekday=="THURSDAY")
 			{
 				week=week+2;
-				ToDay=ToDay+" 星期四";
+				timeText=timeText+" 星期四";
 			}
 			if(weekday=="FRIDAY")
 			{
 				week=week+1;
-				ToDay=ToDay+" 星期五";
+				timeText=timeText+" 星期五";
 			}
 			if((week%7)==0)
 			{ 
@@ -958,7 +958,7 @@ namespace Privetor
 			
 			// The readers cut this value at its first space, so the short-date format must contain
 			// no space.
-			Xdata.SetAttribute("Time",ToDay);
+			Xdata.SetAttribute("Time",timeText);
 			Xdata.SetAttribute("WeekOfYear",week.ToString());
 			Xdata.SetAttribute("Size",fs.Length.ToString());
 			Xdata.SetAttribute("Office",text_Company.Text+"/"+text_Office.Text);
@@ -1044,36 +1044,36 @@ namespace Privetor
 					// case-insensitively. Otherwise nothing is written and the dialog stays open.
 					if(filePath.ToUpper()==Foldernode.GetAttribute("Path").ToUpper())
 					{
-						string ToDay=text_date.Value.Year.ToString()+"-"+
+						string timeText=text_date.Value.Year.ToString()+"-"+
 							text_date.Value.Month.ToString()+"-"+
 							text_date.Value.Day.ToString();
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="SATURDAY")
 						{
-							ToDay=ToDay+" 星期六";
+							timeText=timeText+" 星期六";
 						}
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="SUNDAY")
 						{
-							ToDay=ToDay+" 星期日";
+							timeText=timeText+" 星期日";
 						}
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="MONDAY")
 						{
-							ToDay=ToDay+" 星期一";
+							timeText=timeText+" 星期一";
 						}
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="TUESDAY")
 						{
-							ToDay=ToDay+" 星期二";
+							timeText=timeText+" 星期二";
 						}
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="WEDNESDAY")
 						{
-							ToDay=ToDay+" 星期三";
+							timeText=timeText+" 星期三";
 						}
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpper()=="THURSDAY")
 						{
-							ToDay=ToDay+" 星期四";
+							timeText=timeText+" 星期四";
 						}
 						if(Convert.ToString(text_date.Value.DayOfWeek,null).ToUpperInvariant()=="FRIDAY")
 						{
-							ToDay=ToDay+" 星期五";
+							timeText=timeText+" 星期五";
 						}
 						Foldernode.SetAttribute("UserName",text_AUTH.Text.Trim());
 						// Aust.xml, the source of the author list in Belong_Load, is only touched
@@ -1107,7 +1107,7 @@ namespace Privetor
 						
 						Foldernode.SetAttribute("Name",text_Title.Text.Trim());
 						Foldernode.SetAttribute("Txt",text_KeyWords.Text.Trim());
-						Foldernode.SetAttribute("Time",ToDay);
+						Foldernode.SetAttribute("Time",timeText);
 						Foldernode.SetAttribute("Year",text_date.Value.Year.ToString());
 						Foldernode.SetAttribute("Month",text_date.Value.Month.ToString());
 						Foldernode.SetAttribute("Day",text_date.Value.Day.ToString());
@@ -1122,12 +1122,12 @@ namespace Privetor
 						}
 						Foldernode.SetAttribute("Tag",text_Tag.Text);
 						Foldernode.SetAttribute("Office",text_Company.Text+"/"+text_Office.Text);
-						ToDay=text_date.Value.Year.ToString()+"-"+
+						timeText=text_date.Value.Year.ToString()+"-"+
 							text_date.Value.Month.ToString()+"-"+
 							text_date.Value.Day.ToString();
 						// Once the chosen date differs from the loaded one, Edit becomes False.
 						// This branch never sets it back to True.
-						if(loadedDate!=ToDay)
+						if(loadedDate!=timeText)
 						{
 							Foldernode.SetAttribute("Edit","False");
 						}
@@ -1150,7 +1150,7 @@ namespace Privetor
 					XmlNode allFolderNode=xmlDoc.ChildNodes[1];
 					int entryCount=xmlDoc.ChildNodes[1].ChildNodes.Count;
 					System.IO.FileInfo fs=new System.IO.FileInfo(filePath);
-					xmlDoc=Readfile(xmlDoc,fs);
+					xmlDoc=AddEntry(xmlDoc,fs);
 					xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+volume+".xml");
 					// entryCount now counts the new entry too. At the 100th entry an empty file with a
 					// Glob root is created under the next number. volume "3" creates DataXml4.xml.

@@ -21,7 +21,7 @@ namespace Privetor
 		/// Precondition: the document already has a "Glob" element, or xn is null and the append
 		/// throws.
 		/// </summary>
-		private XmlDocument Readfile(XmlDocument xmlDoc,System.IO.FileInfo fs)
+		private XmlDocument AddEntry(XmlDocument xmlDoc,System.IO.FileInfo fs)
 		{
 			XmlNode xn=xmlDoc.SelectSingleNode("Glob");
 

@@ -913,7 +913,7 @@ namespace Privetor
                     // Only files whose extension Is_File accepts are indexed and counted.
                     if (Is_File(file.Extension) == true)
                     {
-                        xml= Readfile(xml, file);
+                        xml= AddEntry(xml, file);
                         NowNodes = NowNodes + 1;
                         // Each index volume holds 280 entries. When it fills, the volume is saved,
                         // NorFils.xml is rewritten to point at the next number, and an empty

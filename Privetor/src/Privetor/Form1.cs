@@ -71,22 +71,22 @@ namespace Privetor
 			// closes.
 			if(args.Length>0 && File.Exists(args[0]))
 			{
-				Belong Dspan =new Belong();
-				Dspan.SEEFile(args[0]);
-				// The outcome of IsUnregistered() and CanEdit() decides whether the dialog is shown. In the else
-				// branch the dialog is always shown.
-				if(Dspan.IsUnregistered())
+				Belong belong =new Belong();
+				belong.SEEFile(args[0]);
+				// The outcome of IsUnregistered() and CanEdit() decides whether the dialog is shown. In
+				// the else branch the dialog is always shown.
+				if(belong.IsUnregistered())
 				{
-					if(!Dspan.CanEdit())
+					if(!belong.CanEdit())
 					{
-						Dspan.ShowDialog() ;
-						Dspan.Close();
+						belong.ShowDialog() ;
+						belong.Close();
 					}
 				}
 				else
 				{
-					Dspan.ShowDialog() ;
-					Dspan.Close();
+					belong.ShowDialog() ;
+					belong.Close();
 				}
 			}
 			else

@@ -72,7 +72,7 @@ namespace Privetor
 			xe.SetAttribute("Day",Last.Day.ToString());
 			xe.SetAttribute("WeekDay",Last.DayOfWeek.ToString());
 			xe.SetAttribute("Hour",Last.Hour.ToString());
-			// 与 Form1.Readfile 相同：时间去掉秒再加星期，周数以星期六为一周之末
+			// 与 Form1.AddEntry 相同：时间去掉秒再加星期，周数以星期六为一周之末
 			xe.SetAttribute("Time",Last.ToString().Substring(0,Last.ToString().LastIndexOf(":"))+" 星期"+"日一二三四五六".Substring(Week,1));
 			xe.SetAttribute("WeekOfYear",((Last.DayOfYear+6-Week+6)/7).ToString());
 			xe.SetAttribute("Size",fs.Length.ToString());
