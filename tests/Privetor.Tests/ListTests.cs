@@ -24,7 +24,7 @@ namespace Privetor.Tests
 		private static void Shown(Form1 f)
 		{
 			Panel list=Ui.Get<Panel>(f,"listInfoView");
-			Assert.True(Ui.Pump(() => list.Controls.Contains(Ui.Get<LinkLabel>(f,"Next_Link"))&&Form1.TResult.Count<=1&&Form1.MG.Count==0));
+			Assert.True(Ui.Pump(() => list.Controls.Contains(Ui.Get<LinkLabel>(f,"Next_Link"))&&Form1.TResult.Count<=1&&Form1.PageRequests.Count==0));
 		}
 
 		/// <summary>

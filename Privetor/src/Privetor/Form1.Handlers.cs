@@ -116,7 +116,7 @@ namespace Privetor
 			// These descriptive values come from form fields, so they must be set before scanning.
 			// Every file in one scan gets the same values.
 			xe.SetAttribute("Office",Office);
-			xe.SetAttribute("Conten",Kind);
+			xe.SetAttribute("Conten",Content);
 			xe.SetAttribute("Male",Male);
 			xe.SetAttribute("Shared",Shared);
 			xe.SetAttribute("Language",Language);
@@ -564,9 +564,9 @@ POT_Y=0;
 				this.menuItem22.Enabled = true;
 				this.menuItem23.Enabled = true;
 				this.menuItem71.Enabled = false;
-				LinkLabel fnkLa =(System.Windows.Forms.LinkLabel)this.Menu_File.SourceControl ;
-				MenuFilePath = fnkLa.Links[0].LinkData.ToString();
-				if(fnkLa.Tag.ToString().Trim() == "2")
+				LinkLabel sourceLink =(System.Windows.Forms.LinkLabel)this.Menu_File.SourceControl ;
+				MenuFilePath = sourceLink.Links[0].LinkData.ToString();
+				if(sourceLink.Tag.ToString().Trim() == "2")
 				{
 						menuItem19.Enabled = true;
 						menuItem20.Enabled = true;
@@ -755,7 +755,7 @@ POT_Y=0;
 			Rest_del_file RDF_W = new Rest_del_file();
 			RDF_W.BE = BE;
 			RDF_W.Office = Office;
-			RDF_W.Kind = Kind;
+			RDF_W.Content = Content;
 			RDF_W.Male = Male;
 			RDF_W.Shared = Shared;
 			RDF_W.Language = Language;

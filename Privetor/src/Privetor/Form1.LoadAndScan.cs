@@ -30,12 +30,12 @@ namespace Privetor
                 return;
             }
 
-            // Each entry in MG describes one page request: field 9 is how many NODE messages to
+            // Each entry in PageRequests describes one page request: field 9 is how many NODE messages to
             // show, field 10 is the closing status, and field 0 is the tag carried to the
             // next-page link.
-            if (MG.Count > 0)
+            if (PageRequests.Count > 0)
             {
-                Form1.ResultNode RG = (Form1.ResultNode)MG.Dequeue();
+                Form1.ResultNode RG = (Form1.ResultNode)PageRequests.Dequeue();
                 string[] RE_m = RG.RE;
 
                 // RowsLeft counts down the NODE rows still allowed on this page; a non-numeric field 9
@@ -150,7 +150,7 @@ namespace Privetor
                     }
                     while (TResult.Count > 0);
 
-                    // The page's own status from MG is applied after the loop, so the paging links
+                    // The page's own status from PageRequests is applied after the loop, so the paging links
                     // match the request even when the loop stopped early on the quota.
                     if (PageEnd.ToUpper() == "ENDED")
                     {

@@ -288,7 +288,7 @@ namespace Privetor
 			P_TextBox_Content[sp + 4].BackColor = System.Drawing.Color.White;
 			P_TextBox_Content[sp + 4].BorderStyle = System.Windows.Forms.BorderStyle.None;   
 			P_TextBox_Content[sp + 4].Tag  ="4";
-			// Only the fifth line passes tim true, so only it can end in "…".
+			// Only the fifth line passes addEllipsis true, so only it can end in "…".
 			P_TextBox_Content[sp + 4].Text =CutString(MemoryString,40,true);
 			MemoryString = pString(MemoryString,40);
             listInfoView.Controls.Add(P_TextBox_Content[sp + 4]);
@@ -411,7 +411,7 @@ namespace Privetor
 		/// 2 and plain ASCII chars count 1. A literal '?' also counts 2. Empty or all-blank input
 		/// gives "".
 		/// </summary>
-		public static string CutString(string inputString,int len,bool tim) 
+		public static string CutString(string inputString,int len,bool addEllipsis) 
 		{
 			System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
 			int tempLen = 0;
@@ -450,7 +450,7 @@ namespace Privetor
 			byte[] mybyte = System.Text.Encoding.Default.GetBytes(inputString);
 			if (mybyte.Length > len)
 			{
-				if (tim==true)
+				if (addEllipsis==true)
 				{
 					tempString += "…";
 				}

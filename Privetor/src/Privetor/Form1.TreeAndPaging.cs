@@ -56,7 +56,7 @@ namespace Privetor
 		private string Male="M";
 		private string MyCompany="";
 		private string Office="";
-		private string Kind="其他内容";
+		private string Content="其他内容";
 		private string Shared="anto";
 		private string Language="Chinese";
 		private string Address="anto";
@@ -66,7 +66,7 @@ namespace Privetor
 		/// 检索线程送来的结果与每页的请求，由 Timer_Track 取出
 		/// </summary>
 		public static Queue TResult=Queue.Synchronized(new Queue());
-		public static Queue MG=Queue.Synchronized(new Queue());
+		public static Queue PageRequests=Queue.Synchronized(new Queue());
 		private bool Result_Can=true;
 		private int RowsLeft=0;
 		private string PageEnd="";

@@ -16,7 +16,7 @@ namespace Privetor
 		/// </summary>
 		public string BE="";
 		public string Office="";
-		public string Kind="";
+		public string Content="";
 		public string Male="";
 		public string Shared="";
 		public string Language="";
@@ -77,7 +77,7 @@ namespace Privetor
 			xe.SetAttribute("WeekOfYear",((Last.DayOfYear+6-Week+6)/7).ToString());
 			xe.SetAttribute("Size",fs.Length.ToString());
 			xe.SetAttribute("Office",Office);
-			xe.SetAttribute("Conten",Kind);
+			xe.SetAttribute("Conten",Content);
 			xe.SetAttribute("Male",Male);
 			xe.SetAttribute("Shared",Shared);
 			xe.SetAttribute("Language",Language);

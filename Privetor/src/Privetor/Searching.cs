@@ -4,7 +4,7 @@ using System.Xml;
 namespace Privetor
 {
 	/// <summary>
-	/// 在检索线程中列出树节点下的文档，一页一页地送进 Form1 的 TResult 与 MG 队列
+	/// 在检索线程中列出树节点下的文档，一页一页地送进 Form1 的 TResult 与 PageRequests 队列
 	/// </summary>
 	public class Searching
 	{
@@ -84,7 +84,7 @@ namespace Privetor
 			Page.RE[0]=Next.ToString();
 			Page.RE[9]=Rows.ToString();
 			Page.RE[10]=End;
-			Form1.MG.Enqueue(Page);
+			Form1.PageRequests.Enqueue(Page);
 		}
 
 		private void Send(string Message,string Field0)

@@ -18,7 +18,7 @@ namespace Privetor
 		/// <summary>
 		/// Index of the tip shown; 0 is the designer's text in label2.
 		/// </summary>
-		private int T=0;
+		private int tipIndex=0;
 		private System.Windows.Forms.Label label4;
 		/// <summary>
 		/// 必需的设计器变量。
@@ -145,28 +145,28 @@ namespace Privetor
 		private void label3_Click(object sender, System.EventArgs e)
 		{
 			// 看一下一帖
-			T++;
-			if(T==1)
+			tipIndex++;
+			if(tipIndex==1)
 			{
 				label2.Text="右键点击电脑里单个磁盘，选择“查看文档夹”即可操作管理该磁盘中的文档";
 			}
-			if(T==2)
+			if(tipIndex==2)
 			{
 				label2.Text="右键点击电脑磁盘里的单个文件，选择“查看文档”即可设置该文档的存档属性";
 			}
-			if(T==3)
+			if(tipIndex==3)
 			{
 				label2.Text="软件可按照您选择排序按键的先后顺序建立相应的排序分类表";
 			}
-			if(T==4)
+			if(tipIndex==4)
 			{
 				label2.Text="软件可按照年度将文档汇总建立CD刻录存档";
 			}
-			if(T==5)
+			if(tipIndex==5)
 			{
 				label2.Text="软件可对文档搜索结果进行排序分类";
 			}
-			if(T==6)
+			if(tipIndex==6)
 			{
 				label2.Text="您每天书写的文档，Narbee会自动整理存档";
 			}
