@@ -55,8 +55,8 @@ namespace Privetor
 			}
 			// 新条目加到 NorFils.xml 所指的当前分卷
 			xmlDoc.Load(Application.StartupPath+"\\NorFils.xml");
-			string KNU=xmlDoc.ChildNodes.Item(1).InnerText.Trim();
-			xmlDoc.Load(Data+KNU+".xml");
+			string volume=xmlDoc.ChildNodes.Item(1).InnerText.Trim();
+			xmlDoc.Load(Data+volume+".xml");
 			FileInfo fs=new FileInfo(Path);
 			DateTime Last=fs.LastWriteTime;
 			int Week=(int)Last.DayOfWeek;
@@ -102,7 +102,7 @@ namespace Privetor
 			xe.SetAttribute("CodeNu","0001");
 			xe.SetAttribute("Edit","True");
 			xmlDoc.ChildNodes.Item(1).AppendChild(xe);
-			xmlDoc.Save(Data+KNU+".xml");
+			xmlDoc.Save(Data+volume+".xml");
 		}
 	}
 }
