@@ -1045,13 +1045,12 @@ namespace Privetor
 					// full makes DataXml4.
 					if(entryCount>99)
 					{
-						entryCount=int.Parse(volume);
-						entryCount++;
+						int nextVolume=int.Parse(volume)+1;
 						xmlDots= new XmlDocument ();
 						// New data files must keep the XML declaration first, because every reader
 						// takes the Glob root as ChildNodes[1].
 						xmlDots.LoadXml("<?xml version='1.0'\tencoding='utf-8'?><Glob sy='root' value='简体中文,0.86版'></Glob>");
-						xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+entryCount+".xml");
+						xmlDots.Save(Application.StartupPath+"\\Data\\DataXml"+nextVolume+".xml");
 					}
 					Close();
 					return;

@@ -1157,12 +1157,11 @@ namespace Privetor
 					entryCount++;
 					if(entryCount>99)
 					{
-						entryCount=int.Parse(volume);
-						entryCount++;
+						int nextVolume=int.Parse(volume)+1;
 						xmlDoc=new XmlDocument();
 						xmlDoc.LoadXml("<?xml version='1.0'\tencoding='utf-8'?><Glob sy='root' value='简体中文,0.86版'></Glob>");
 						xmlDoc.Save(System.Windows.Forms.Application.StartupPath+"\\Data\\DataXml"+
-							entryCount.ToString()+".xml");
+							nextVolume.ToString()+".xml");
 					}	
 					this.Close();
 
